@@ -1,0 +1,65 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public class s999joystickcon : MonoBehaviour,IPointerDownHandler,IPointerUpHandler {
+	private bool InPress, btnup;
+	private GameObject move;
+	public float smooth=10.0f;
+	public float tiltAngle = 20.0f;
+	private GameObject joystick;
+
+	// Use this for initialization
+	void Start () {
+		this.move = GameObject.Find("move");
+		joystick = GameObject.Find ("joystickballaxis");
+
+
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		// Smoothly tilts a transform towards a target rotation.
+		if (InPress) {
+			
+
+
+			// Input is read but not used for the rotation.
+			float tiltAroundZ = Input.GetAxis ("Horizontal") * tiltAngle;
+			float tiltAroundX = Input.GetAxis ("Vertical") * tiltAngle;
+			Quaternion target3 = Quaternion.Euler (0, -175.0f, 0);
+
+			// Slerp starts from this control's own rotation, not the joystick's, so each frame
+			// eases the joystick by a fraction of deltaTime*smooth from a fixed start.
+			joystick.transform.rotation = Quaternion.Slerp (transform.rotation, target3, Time.deltaTime * smooth);
+		}
+
+
+
+		if (InPress)
+		{
+
+			// Movement stops once x reaches 11.5; Translate moves in the object's local space.
+			if(this.move.transform.position.x<11.5f)
+			{
+				this.move.transform.Translate(Vector3.right * Time.deltaTime *2.0f);
+
+			}
+
+
+		}
+	}
+	public void OnPointerDown (PointerEventData eventData)
+	{
+		InPress = true;
+
+
+	}
+	public void OnPointerUp (PointerEventData eventData )
+	{
+		InPress = false;
+		btnup = true;
+
+	}
+
+}
