@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The scripts share statics and PlayerPrefs, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test starts the game afresh: no objects, empty PlayerPrefs, what the game writes captured.
+public abstract class GameTest : IDisposable
+{
+	readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid());
+	readonly StringWriter output = new StringWriter();
+	readonly Player player = new Player();
+
+	protected GameTest()
+	{
+		Engine.Output = output;
+		Engine.Reset(prefs);
+	}
+
+	public void Dispose()
+	{
+		Engine.Reset(prefs);
+		File.Delete(prefs);
+	}
+
+	// Player commands, one a line.
+	protected void Play(string commands)
+	{
+		foreach (string line in commands.Split('\n')) player.Execute(line);
+	}
+
+	protected string Output => output.ToString();
+	protected int Lines(string line) => Output.Split('\n').Count(l => l.TrimEnd('\r') == line);
+	protected static GameObject Obj(string name) => Engine.Named(name);
+	protected static Vector3 Pos(string name) => Obj(name).transform.position;
+	protected static bool Shown(string name) => Obj(name).activeInHierarchy;
+	protected static string Text(string name) => Obj(name).GetComponent<UnityEngine.UI.Text>().text;
+}
