@@ -32,6 +32,15 @@ public abstract class GameTest : IDisposable
 		foreach (string line in commands.Split('\n')) player.Execute(line);
 	}
 
+	// Bare objects, by name, for the scripts to find.
+	protected void Objects(string names)
+	{
+		foreach (string name in names.Split(' ', StringSplitOptions.RemoveEmptyEntries)) player.Execute("object " + name);
+	}
+
+	// The game starts again on the same device: statics stay, PlayerPrefs are read back.
+	protected void Restart() => Engine.Reset(prefs);
+
 	protected string Output => output.ToString();
 	protected int Lines(string line) => Output.Split('\n').Count(l => l.TrimEnd('\r') == line);
 	protected static GameObject Obj(string name) => Engine.Named(name);
