@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+public class StageATests : GameTest
+{
+	// The chute's trigger takes each prize in turn.
+	void Catch(string chute, params string[] prizes)
+	{
+		foreach (string p in prizes) Play("enter " + chute + " " + p);
+	}
+
+	// Prizes tagged by what they pay.
+	void Prizes(string tags)
+	{
+		foreach (string t in tags.Split(' ')) Play("object prize_" + t + " tag=" + t + " at=0,0,0");
+	}
+
+	[Fact]
+	public void S0_play_pays_the_store_clears_at_11_and_the_horse_ends_the_stage()
+	{
+		Play("prefs score 5000\nobject scoretext Text ScoreManager\nobject store Text s0scoremgr\nobject zt Text s0pointmgr\nobject lt Text lefttimes");
+		Objects("gamemgr spw spw2 carrot MainCamera move rightexp nb eb ac ic pig2head p1 p2 p3 p4 p5 p6 p7 p8 p9 t1 t2 t3 t4 t5 t6 t7 t8 t9");
+		Play("object horsebrown Animator\nobject horse tag=goal pigloop\nobject pig2 s0pigmove\nobject chute AudioSource s0objchk");
+		Play("set chute s0objchk.acs acs\nset chute s0objchk.s0_2 eat\nset chute s0objchk.dmb dmb");
+		Prizes("case1 case2 case3 case4 case6 case7 case8 case9 hint");
+		Play("run 1");
+		Assert.False(Shown("pig2") || Shown("nb") || Shown("ac"));
+		Catch("chute", "prize_case1", "prize_case2", "prize_case3", "prize_case4", "prize_case6", "prize_case7", "prize_case8", "prize_case9", "prize_case1", "prize_case7");
+		Assert.Equal(10, s0objchk.OC);
+		Catch("chute", "prize_hint");
+		Assert.Equal("Eat", Obj("horsebrown").GetComponent<Animator>().state);
+		Assert.False(Obj("horse").GetComponent<pigloop>().enabled);
+		Play("run 2.45");
+		Assert.Equal(30000 + 4 * 1500 + 2 * 1000 + 4 * 500 + 1000, s0scoremgr.store);
+		Assert.Equal(11, s0pointmgr.ZT);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.True(Shown("ac"));
+		Play("run 4");
+		Assert.Equal(30000 + 11000 + 3000, s0scoremgr.store);
+		Assert.Equal(5000, ScoreManager.score);
+		Play("enter chute horse\nrun 5.9");
+		Assert.Equal(1, PlayerPrefs.GetInt("stageopen"));
+		Assert.False(Shown("move") || Shown("pig2") || Shown("spw"));
+		Assert.True(Shown("spw2"));
+		Play("run 0.2");
+		Assert.True(Shown("pig2"));
+		Assert.Equal(1, Lines("sound dmb"));
+		Play("run 1");
+		Assert.True(Shown("nb"));
+		Play("run 2");
+		Assert.Equal(new Vector3(-13, 6.6f, -50), Pos("MainCamera"));
+		Assert.Equal(-6, Pos("pig2").x, 3);
+		Assert.Equal(2, Lines("sound eat"));
+	}
+
+	[Fact]
+	public void S0_the_goal_never_lowers_a_stage_already_open()
+	{
+		Play("prefs stageopen 5\nobject store Text s0scoremgr\nobject lt Text lefttimes");
+		Objects("gamemgr spw spw2 carrot MainCamera move rightexp nb eb ac ic pig2 p1 p2 p3 p4 p5 p6 p7 p8 p9 t1 t2 t3 t4 t5 t6 t7 t8 t9");
+		Play("object horsebrown Animator\nobject horse tag=goal\nobject chute AudioSource s0objchk\nrun 0.1\nenter chute horse\nrun 0.1");
+		Assert.Equal(5, PlayerPrefs.GetInt("stageopen"));
+	}
+}
