@@ -25,10 +25,10 @@ public class MiscTests : GameTest
 	public void M3_keys_and_mouse_turn_the_camera_and_rota_spins_it()
 	{
 		Play("object ball\nobject aman\nobject \"Main Camera\"\nobject ctl raycasta\nrun 0.01\nkey d\nkey d\nkey a\nmouse 0\nmouse 0\nkey s");
-		Assert.Equal(new Vector3(5, 5, 0), Obj("Main Camera").transform.eulerAngles);
+		Near(new Vector3(5, 5, 0), Turn("Main Camera"));
 		Play("run 3");
 		Assert.Equal(new Vector3(0, 0, -12), Pos("ball"));
-		Assert.Equal(new Vector3(5, 5, 0), Obj("aman").transform.eulerAngles);
+		Near(new Vector3(5, 5, 0), Turn("aman"));
 		Assert.Equal(2, Lines("w pressed"));
 		Play("object spin rota\nrun 0.02");
 		Assert.Equal(15, Obj("Main Camera").transform.eulerAngles.x, 2);

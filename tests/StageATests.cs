@@ -61,4 +61,39 @@ public class StageATests : GameTest
 		Play("object horsebrown Animator\nobject horse tag=goal\nobject chute AudioSource s0objchk\nrun 0.1\nenter chute horse\nrun 0.1");
 		Assert.Equal(5, PlayerPrefs.GetInt("stageopen"));
 	}
+
+	[Fact]
+	public void S0_intro_camera_tutorial_hints_rocking_menus_and_horse_cry()
+	{
+		s0objchk.OC = 0;
+		Objects("moneyexp rightexp upexp chunexp ochunexp manexp scoretext fri hhi pha menu2 restart lobby chun ochun mann scoretext2");
+		Play("object MainCamera at=0,10,-20\nobject intro s0exp s0startmove\nobject horse AudioSource s0horsecol\nobject start tag=startposition");
+		Play("set horse s0horsecol.horsecry cry\nrun 0.34");
+		Assert.False(Shown("moneyexp") || Shown("rightexp") || Shown("chunexp"));
+		Assert.Equal(-35, Obj("fri").transform.eulerAngles.x - 360, 1);
+		Play("run 2.17");
+		Assert.Equal(new Vector3(0, 5.3f, -8), Pos("MainCamera"));
+		Near(new Vector3(3.7f, 45, 1.5f), Turn("MainCamera"));
+		Play("run 2.5");
+		Assert.True(Shown("moneyexp"));
+		Near(new Vector3(0, 0, 0), Turn("MainCamera"));
+		Play("click intro s0exp.moexpbtn");
+		Assert.True(Shown("chunexp") && Shown("ochunexp") && Shown("manexp") && !Shown("moneyexp"));
+		Play("click intro s0exp.moexpbtnoff");
+		Assert.True(Shown("rightexp") && !Shown("chunexp"));
+		Play("click intro s0exp.reoff");
+		Assert.True(Shown("upexp") && !Shown("rightexp"));
+		Assert.Equal(2, s0objchk.OC);
+		Play("click intro s0exp.ueoff\nclick intro s0exp.moexpbtn\nclick intro s0exp.moexpbtnoff");
+		Assert.False(Shown("upexp") || Shown("chunexp") || Shown("rightexp"));
+		Play("click intro s0exp.directgo\nrun 2.5\nenter horse start\nkey Escape");
+		Assert.Equal(new Vector3(-13, 6.6f, -50), Pos("MainCamera"));
+		Assert.Equal(1, Lines("sound cry"));
+		foreach (string o in "menu2 restart lobby chun ochun mann scoretext2".Split(' ')) Assert.False(Shown(o));
+		foreach (var (button, scene) in new[] { ("restart", "s0"), ("lobby", "s0lobby"), ("s1go", "s1") })
+		{
+			Play("object intro s0exp\nclick intro s0exp." + button + "\nrun 0.01");
+			Assert.Equal(scene, Engine.Scene);
+		}
+	}
 }

@@ -16,6 +16,6 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(-5, 0, 0), Pos("x2"));
 		Play("run 9.1");
 		Assert.Equal(new Vector3(0, 7, -8), Pos("MainCamera"));
-		Assert.Equal(new Vector3(5, 0, 0), Obj("MainCamera").transform.eulerAngles);
+		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
 	}
 }
