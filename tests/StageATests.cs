@@ -96,4 +96,83 @@ public class StageATests : GameTest
 			Assert.Equal(scene, Engine.Scene);
 		}
 	}
+
+	// The score, tries and prize panels every crane stage has, and the claw at home.
+	void Panels(int score)
+	{
+		Play("prefs score " + score + "\nobject scoretext Text ScoreManager\nobject lt Text lefttimes\nobject pt Text pointmgr\nobject move at=-3.6,3.6,-2.33");
+		Play("object nb Text\nobject ac Text");
+		Objects("eb ub ic items2");
+	}
+
+	// Enough catches of each tag for the stage's all-clear count; returns what they pay.
+	int CatchAll(string chute, int count, params (string tag, int pays)[] kinds)
+	{
+		int paid = 0;
+		for (int i = 0; i < count; i++)
+		{
+			var (tag, pays) = kinds[i % kinds.Length];
+			Play("enter " + chute + " prize_" + tag);
+			paid += pays;
+		}
+		return paid;
+	}
+
+	[Fact]
+	public void S10_play_pays_by_tag_the_hint_freezes_the_goal_and_the_goal_opens_stage_4()
+	{
+		Panels(1000);
+		Play("object pts\nobject signstop MeshRenderer\nobject MainCamera\nobject shb\nobject shb2 Animator\nobject s10 -s10ending");
+		Play("object goal tag=goal at=2,3,0 pingpongmove\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs\nset chute s10objchk.s4water water");
+		Prizes("1f 2f 3f hint");
+		Play("run 4.5");
+		Assert.False(Shown("eb") || Shown("ac") || Shown("ub") || Shown("nb") || Shown("pts"));
+		Assert.True(Shown("ic"));
+		float x = Pos("goal").x;
+		Assert.True(x < 2);
+		Play("enter chute prize_hint");
+		Assert.True(Obj("signstop").GetComponent<MeshRenderer>().enabled);
+		int paid = CatchAll("chute", 17, ("1f", 1000), ("2f", 1500), ("3f", 2000));
+		Play("run 2.95");
+		Assert.Equal(1000 + paid, ScoreManager.score);
+		Assert.Equal(18, pointmgr.PT);
+		Assert.Equal(x, Pos("goal").x);
+		Assert.True(Shown("ac"));
+		Play("run 4");
+		Assert.Equal(1000 + paid + 3000, ScoreManager.score);
+		Play("enter chute goal\nrun 0.1");
+		Assert.True(Shown("eb") && Shown("items2"));
+		Assert.True(Obj("s10").GetComponent<s10ending>().enabled);
+		Assert.Equal(4, PlayerPrefs.GetInt("stageopen"));
+		Play("run 5");
+		Assert.True(Shown("ub") && Shown("nb"));
+		Play("run 8.2");
+		Assert.True(Shown("pts"));
+		Assert.Equal(new Vector3(26.3f, 16.8f, -88.5f), Pos("MainCamera"));
+		Play("run 14");
+		Assert.False(Shown("pts"));
+		Assert.Equal(7, Lines("sound water"));
+		Assert.Equal(1, Lines("sound acs"));
+	}
+
+	[Fact]
+	public void S10_intro_cars_figures_and_goal_beep_and_the_ending_turns()
+	{
+		Objects("items2 hbman hbman2 pbman pbman2 MainCamera shb");
+		Play("object Vehicle_Car_color01\nobject shb2 Animator\nobject intro s10startmove s10carmove\nobject car2 at=5,0,0 AudioSource s10carmove2");
+		Play("object goalpad AudioSource s10goalcol\nobject start tag=startposition\nobject other tag=1f");
+		Play("set car2 s10carmove2.t1 horn\nset car2 s10carmove2.t2 brake\nset goalpad s10goalcol.beep beep\nrun 0.5");
+		Assert.False(Shown("items2"));
+		Play("run 5\nenter goalpad start\nenter goalpad other");
+		Assert.Equal(new Vector3(20, 0, 0), Pos("Vehicle_Car_color01"));
+		Assert.Equal(new Vector3(-14, 0, 0), Pos("car2"));
+		Assert.Equal("sound horn\nsound brake\nsound horn\nsound beep\n", Output);
+		Play("run 10");
+		Assert.False(Shown("hbman") || Shown("hbman2") || Shown("pbman") || Shown("pbman2"));
+		Play("object ending s10ending\nrun 15.1");
+		Assert.Equal("Head_Left", Obj("shb2").GetComponent<Animator>().state);
+		Near(new Vector3(21, 314, 357), Turn("MainCamera"));
+		Near(new Vector3(0, 180, 0), Turn("shb2"));
+		Near(new Vector3(0, 90, 0), Turn("shb"));
+	}
 }
