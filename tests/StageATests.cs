@@ -175,4 +175,52 @@ public class StageATests : GameTest
 		Near(new Vector3(0, 180, 0), Turn("shb2"));
 		Near(new Vector3(0, 90, 0), Turn("shb"));
 	}
+
+	[Fact]
+	public void S11_play_feeds_the_pig_lights_the_park_clears_at_17_and_opens_stage_9()
+	{
+		Panels(0);
+		Play("object pigbrown Animator\nobject hbg MeshRenderer\nobject pzz MeshRenderer\nobject parklight\nobject plight\nobject headnap\nobject MainCamera\nobject s11 -s11ending");
+		Play("object goal tag=goal at=1,0,0 pigloop\nobject chute AudioSource s11objchk\nset chute s11objchk.s8_4 eat");
+		Prizes("1f 2f 3f hint hint2");
+		Play("run 1");
+		Assert.False(Shown("parklight") || Shown("items2"));
+		Play("enter chute plight\nenter chute prize_hint\nrun 2");
+		Assert.True(Shown("parklight"));
+		Assert.Equal("Pig_Eat", Obj("pigbrown").GetComponent<Animator>().state);
+		Assert.True(Obj("hbg").GetComponent<MeshRenderer>().enabled);
+		float x = Pos("goal").x;
+		int paid = CatchAll("chute", 15, ("1f", 1000), ("2f", 1500), ("3f", 2000)) + CatchAll("chute", 1, ("hint2", 0));
+		Play("run 2.45");
+		Assert.True(Shown("ac"));
+		Play("run 4.45");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(x, Pos("goal").x);
+		Play("run 27");
+		Assert.Equal("Pig_Run", Obj("pigbrown").GetComponent<Animator>().state);
+		Assert.False(Obj("hbg").GetComponent<MeshRenderer>().enabled);
+		Assert.NotEqual(x, Pos("goal").x);
+		Assert.Equal(4, Lines("sound eat"));
+		Play("enter chute goal\nrun 4.1");
+		Assert.True(Shown("eb") && Shown("items2") && Shown("nb") && Shown("ub"));
+		Assert.Equal(9, PlayerPrefs.GetInt("stageopen"));
+		Play("run 22.5");
+		Assert.Equal(new Vector3(20, 45, -190), Pos("MainCamera"));
+		Near(new Vector3(20, 340, 357), Turn("MainCamera"));
+	}
+
+	[Fact]
+	public void S11_intro_camera_plane_crash_and_pig_cry()
+	{
+		Play("object MainCamera\nobject explode\nobject cam s11startmove\nobject plane s11planemove\nobject pig AudioSource s11pigcry\nobject start tag=startposition");
+		Play("set pig s11pigcry.pigcry cry\nrun 0.1");
+		Assert.False(Shown("explode"));
+		Play("run 6.35");
+		Assert.False(Shown("plane"));
+		Assert.True(Shown("explode"));
+		Play("run 2.2\nenter pig start");
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+		Assert.Equal(1, Lines("sound cry"));
+	}
 }
