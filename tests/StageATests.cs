@@ -223,4 +223,49 @@ public class StageATests : GameTest
 		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
 		Assert.Equal(1, Lines("sound cry"));
 	}
+
+	[Fact]
+	public void S12_play_the_hint_walks_the_bull_clears_at_19_and_the_goal_opens_stage_2()
+	{
+		Panels(0);
+		Objects("blackbull scene1 scene2 people1 people2 ph spt housing item1 MainCamera");
+		Play("object blackbull2 -s12housingdel -s12endcam\nobject goal tag=goal at=2,0,0 Rigidbody Animator -s12cowmove");
+		Play("object chute AudioSource s12objchk\nset chute s12objchk.s1_3 moo\nset chute s12objchk.acs acs");
+		Prizes("1f 2f 3f hint");
+		Play("run 1.5");
+		Assert.False(Shown("blackbull") || Shown("blackbull2") || Shown("scene2") || Shown("people2") || Shown("spt"));
+		Play("enter chute prize_hint");
+		Assert.True(Shown("blackbull"));
+		Assert.True(Obj("goal").GetComponent<s12cowmove>().enabled);
+		int paid = CatchAll("chute", 18, ("3f", 2000), ("2f", 1500), ("1f", 1000));
+		Play("run 8.1");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(1, Lines("sound moo"));
+		Assert.Equal(new Vector3(-1, 0, 0), Pos("goal"));
+		Assert.False(Obj("goal").GetComponent<Rigidbody>().isKinematic);
+		Assert.Equal("CowBull_Idle", Obj("goal").GetComponent<Animator>().state);
+		Play("enter chute goal\nrun 3.1");
+		Assert.True(Shown("blackbull2") && Shown("scene2") && Shown("people2") && Shown("eb"));
+		Assert.False(Shown("housing") || Shown("item1"));
+		Assert.Equal(2, PlayerPrefs.GetInt("stageopen"));
+		Play("run 2");
+		Assert.True(Shown("ub") && Shown("nb"));
+		Play("run 7");
+		Assert.Equal(new Vector3(0, 7, 12), Pos("MainCamera"));
+		Near(new Vector3(0, 75, 0), Turn("MainCamera"));
+	}
+
+	[Fact]
+	public void S12_intro_camera_and_props()
+	{
+		Play("object MainCamera\nobject cam s12startcam\nobject pm1 s12pm1\nobject pm2 s12pm2\nobject cow at=0,0,3 s12cowend\nrun 1.01");
+		Near(new Vector3(0, 0, 180), Turn("pm2"));
+		Play("run 8");
+		Assert.Equal(new Vector3(0, 0, 28), Pos("cow"));
+		Near(new Vector3(0, 355, 0), Turn("pm1"));
+		Play("run 7.1");
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
+	}
 }
