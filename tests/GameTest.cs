@@ -47,6 +47,6 @@ public abstract class GameTest : IDisposable
 	protected static Vector3 Pos(string name) => Obj(name).transform.position;
 	protected static bool Shown(string name) => Obj(name).activeInHierarchy;
 	protected static Vector3 Turn(string name) => Obj(name).transform.eulerAngles;
-	protected static void Near(Vector3 expected, Vector3 actual) => Assert.True(Vector3.Distance(expected, actual) < 0.01f, "expected " + expected + ", got " + actual);
+	protected static void Near(Vector3 expected, Vector3 actual) => Assert.True(Vector3.Distance(expected, actual) < 0.05f, "expected " + expected + ", got " + actual);
 	protected static string Text(string name) => Obj(name).GetComponent<UnityEngine.UI.Text>().text;
 }

@@ -268,4 +268,74 @@ public class StageATests : GameTest
 		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
 		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
 	}
+
+	[Fact]
+	public void S13_play_the_hint_shows_the_cat_clears_at_18_and_the_goal_switches_cameras()
+	{
+		Panels(0);
+		Objects("GingerbreadMan hatcat people1 people2 scene1 MainCamera");
+		Play("object cammgr s13startcam -s13endcam\nobject goal tag=goal\nobject chute AudioSource s13objchk\nset chute s13objchk.s2end end");
+		Prizes("1f 2f 3f hint");
+		Play("run 1");
+		Assert.False(Shown("hatcat") || Shown("people2"));
+		Assert.NotEqual(0, Pos("GingerbreadMan").x);
+		Play("enter chute prize_hint\nrun 0.01");
+		float x = Pos("GingerbreadMan").x;
+		Assert.True(Shown("hatcat"));
+		int paid = CatchAll("chute", 17, ("1f", 1000), ("2f", 1500), ("3f", 2000));
+		Play("run 11.1");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(x, Pos("GingerbreadMan").x);
+		Assert.False(Shown("scene1") || Shown("people1"));
+		Play("enter chute goal\nrun 1.01");
+		Assert.True(Shown("eb") && Shown("people2") && Shown("scene1"));
+		Assert.False(Shown("move"));
+		Assert.False(Obj("cammgr").GetComponent<s13startcam>().enabled);
+		Assert.True(Obj("cammgr").GetComponent<s13endcam>().enabled);
+		Assert.Equal(3, PlayerPrefs.GetInt("stageopen"));
+		Assert.Equal(1, Lines("sound end"));
+		Play("run 5");
+		Assert.True(Shown("ub") && Shown("nb"));
+		Play("run 7.1");
+		Assert.Equal(new Vector3(19, 12.6f, -52.4f), Pos("MainCamera"));
+		Near(new Vector3(21.7f, 300, 4), Turn("MainCamera"));
+	}
+
+	[Fact]
+	public void S13_intro_camera_and_the_ending_dancers()
+	{
+		Objects("people1 pp1 pp2 pp3 pp4 pp5");
+		Play("object MainCamera\nobject cam s13startcam\nobject dance s13endmove\nrun 0.31");
+		Near(new Vector3(90, 0, 0), Turn("pp2"));
+		Near(new Vector3(0, 310, 0), Turn("pp3"));
+		Play("run 12.5");
+		Assert.False(Shown("people1"));
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
+		Assert.NotEqual(0, Turn("pp4").y);
+	}
+
+	[Fact]
+	public void The_all_clear_pays_once_at_its_exact_count_and_never_past_it()
+	{
+		Panels(0);
+		Play("object pts\nobject signstop MeshRenderer\nobject s10 -s10ending\nobject goal tag=goal\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs");
+		Prizes("1f");
+		Play("run 0.5");
+		int paid = CatchAll("chute", 19, ("1f", 1000));
+		Play("run 12");
+		Assert.Equal(paid, ScoreManager.score);
+		Assert.False(Shown("ac"));
+		Play("scene s10");
+		Panels(0);
+		Play("object pts\nobject signstop MeshRenderer\nobject s10 -s10ending\nobject goal tag=goal\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs");
+		Prizes("1f");
+		Play("run 0.5");
+		paid = CatchAll("chute", 18, ("1f", 1000));
+		Play("run 12");
+		paid += CatchAll("chute", 17, ("1f", 1000));
+		Play("run 12");
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(paid + 3000, ScoreManager.score);
+	}
 }
