@@ -41,6 +41,39 @@ public abstract class GameTest : IDisposable
 	// The game starts again on the same device: statics stay, PlayerPrefs are read back.
 	protected void Restart() => Engine.Reset(prefs);
 
+	// The chute's trigger takes each prize in turn.
+	protected void Catch(string chute, params string[] prizes)
+	{
+		foreach (string p in prizes) Play("enter " + chute + " " + p);
+	}
+
+	// Prizes tagged by what they pay.
+	protected void Prizes(string tags)
+	{
+		foreach (string t in tags.Split(' ')) Play("object prize_" + t + " tag=" + t + " at=0,0,0");
+	}
+
+	// The score, tries and prize panels every crane stage has, and the claw at home.
+	protected void Panels(int score)
+	{
+		Play("prefs score " + score + "\nobject scoretext Text ScoreManager\nobject lt Text lefttimes\nobject pt Text pointmgr\nobject move at=-3.6,3.6,-2.33");
+		Play("object nb Text\nobject ac Text");
+		Objects("eb ub ic items2");
+	}
+
+	// Enough catches of each tag for the stage's all-clear count; returns what they pay.
+	protected int CatchAll(string chute, int count, params (string tag, int pays)[] kinds)
+	{
+		int paid = 0;
+		for (int i = 0; i < count; i++)
+		{
+			var (tag, pays) = kinds[i % kinds.Length];
+			Play("enter " + chute + " prize_" + tag);
+			paid += pays;
+		}
+		return paid;
+	}
+
 	protected string Output => output.ToString();
 	protected int Lines(string line) => Output.Split('\n').Count(l => l.TrimEnd('\r') == line);
 	protected static GameObject Obj(string name) => Engine.Named(name);

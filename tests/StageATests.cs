@@ -3,18 +3,6 @@ using Xunit;
 
 public class StageATests : GameTest
 {
-	// The chute's trigger takes each prize in turn.
-	void Catch(string chute, params string[] prizes)
-	{
-		foreach (string p in prizes) Play("enter " + chute + " " + p);
-	}
-
-	// Prizes tagged by what they pay.
-	void Prizes(string tags)
-	{
-		foreach (string t in tags.Split(' ')) Play("object prize_" + t + " tag=" + t + " at=0,0,0");
-	}
-
 	[Fact]
 	public void S0_play_pays_the_store_clears_at_11_and_the_horse_ends_the_stage()
 	{
@@ -95,27 +83,6 @@ public class StageATests : GameTest
 			Play("object intro s0exp\nclick intro s0exp." + button + "\nrun 0.01");
 			Assert.Equal(scene, Engine.Scene);
 		}
-	}
-
-	// The score, tries and prize panels every crane stage has, and the claw at home.
-	void Panels(int score)
-	{
-		Play("prefs score " + score + "\nobject scoretext Text ScoreManager\nobject lt Text lefttimes\nobject pt Text pointmgr\nobject move at=-3.6,3.6,-2.33");
-		Play("object nb Text\nobject ac Text");
-		Objects("eb ub ic items2");
-	}
-
-	// Enough catches of each tag for the stage's all-clear count; returns what they pay.
-	int CatchAll(string chute, int count, params (string tag, int pays)[] kinds)
-	{
-		int paid = 0;
-		for (int i = 0; i < count; i++)
-		{
-			var (tag, pays) = kinds[i % kinds.Length];
-			Play("enter " + chute + " prize_" + tag);
-			paid += pays;
-		}
-		return paid;
 	}
 
 	[Fact]

@@ -18,4 +18,72 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(0, 7, -8), Pos("MainCamera"));
 		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
 	}
+
+	const string S15Signs = "sign0 sign11 sign12 sign13 sign14 sign15 sign16 sign17 sign18 sign19 sign20 sign21 sign22 sign23 sign24 sign25 sign26 sign27 sign28";
+
+	[Fact]
+	public void S15_play_each_case_raises_its_sign_case13_slides_the_goal_and_the_goal_opens_stage_5()
+	{
+		Panels(0);
+		Objects(S15Signs + " gtforgoal rsm0 rsm1 vpt man0 man3 man4 man5 man6 man7 sbike MainCamera Jet01 man3a2 bt0 yt0 whitecar orangecar brownsuv c0");
+		Play("object bbus at=-10,0,0\nobject goal tag=goal at=5,0,0\nobject cammgr s15startcam -s15endcam\nobject chute AudioSource s15objchk\nset chute s15objchk.acs acs");
+		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9 case10 case11 case12 case13 case14 case15 case16 case17 case18");
+		Play("run 0.5");
+		Assert.False(Shown("sign11") || Shown("sign28") || Shown("gtforgoal") || Shown("man0") || Shown("rsm1"));
+		int paid = 0;
+		for (int i = 1; i <= 18; i++) paid += CatchAll("chute", 1, ("case" + i, i == 12 ? 1500 : 1000));
+		Assert.True(Shown("sign11") && Shown("sign22") && Shown("sign28") && Shown("gtforgoal"));
+		Assert.False(Shown("sign23"));
+		Play("run 7");
+		Assert.Equal(new Vector3(0, 0, 0), Pos("goal"));
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Play("run 5.2");
+		Assert.Equal(-30, Pos("bbus").y, 3);
+		Assert.InRange(Pos("bbus").x, -5.1f, -4.9f);
+		Play("enter chute goal\nrun 0.01");
+		Assert.True(Shown("sign23") && Shown("sign0") && Shown("rsm1") && Shown("eb") && Shown("man7"));
+		Assert.False(Shown("vpt") || Shown("rsm0") || Shown("bbus"));
+		Assert.False(Obj("cammgr").GetComponent<s15startcam>().enabled);
+		Assert.True(Obj("cammgr").GetComponent<s15endcam>().enabled);
+		Assert.Equal(5, PlayerPrefs.GetInt("stageopen"));
+		Play("run 7.3");
+		Assert.True(Shown("man0") && Shown("ub") && Shown("nb"));
+		Play("run 2.3");
+		Assert.Equal(new Vector3(0, 15, 50), Pos("MainCamera"));
+	}
+
+	[Fact]
+	public void S15_intro_camera_cars_people_and_sounds()
+	{
+		Objects("MainCamera whitecar c0 man1a1 man1a2 man1 man2");
+		Play("object cam s15startcam s15startpeople\nobject snd AudioSource s15startsound\nobject tow s15towpass\nobject van s15vpass");
+		Play("set snd s15startsound.t1 horn\nset snd s15startsound.water water\nrun 1.5");
+		Assert.True(Shown("c0"));
+		Play("run 13");
+		Assert.False(Shown("man1") || Shown("man2"));
+		Assert.Equal(new Vector3(0, -30, -30), Pos("tow"));
+		Assert.Equal(new Vector3(0, -30, 150), Pos("van"));
+		Assert.Equal(new Vector3(0, 0, -35), Pos("whitecar"));
+		Play("run 1.1");
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+		Assert.Equal(2, Lines("sound horn"));
+		Assert.Equal(5, Lines("sound water"));
+	}
+
+	[Fact]
+	public void S16_intro_camera_cars_and_workers()
+	{
+		Objects("taxi1 whitecar MainCamera jet9 spw crewneck w3head worker1a1 worker1a2 w2a1 w2a2");
+		Play("object cam s16startcam s16itempeople\nrun 0.51");
+		Near(new Vector3(0, 0, 270), Turn("worker1a1"));
+		Near(new Vector3(0, 0, 90), Turn("w2a2"));
+		Play("run 13.5");
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
+		Assert.Equal(new Vector3(-40, 3, -23), Pos("whitecar"));
+		Assert.Equal(new Vector3(275, 198, 142), Pos("jet9"));
+		Assert.Equal(new Vector3(-100, 0, 0), Pos("taxi1"));
+	}
 }
