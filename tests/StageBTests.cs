@@ -86,4 +86,55 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(275, 198, 142), Pos("jet9"));
 		Assert.Equal(new Vector3(-100, 0, 0), Pos("taxi1"));
 	}
+
+	[Fact]
+	public void S17_play_cars_drive_off_the_board_rides_at_7_clears_at_9_and_the_goal_opens_stage_6()
+	{
+		Panels(0);
+		Objects("green blackground car1 car2 car3 car5 myboss bgirl1 bgirl2 bp1 bp2 MainCamera");
+		Play("object cammgr -s17endcam\nobject goal tag=goal AudioSource -s17board\nobject chute AudioSource s17objchk\nset chute s17objchk.acs acs\nset goal s17board.landing land");
+		Prizes("1f 2f 3f");
+		Play("run 0.5");
+		int paid = CatchAll("chute", 7, ("1f", 1000), ("2f", 1000), ("3f", 1000));
+		Play("run 0.5");
+		Assert.False(Obj("goal").GetComponent<s17board>().enabled);
+		Play("run 0.5");
+		Assert.True(Obj("goal").GetComponent<s17board>().enabled);
+		paid += CatchAll("chute", 2, ("1f", 1000));
+		Play("run 12");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(1, Lines("sound land"));
+		Assert.Equal(new Vector3(2, 0, 0), Pos("goal"));
+		Near(new Vector3(0, 90, 0), Turn("goal"));
+		Play("enter chute goal\nrun 5");
+		Assert.Equal(new Vector3(300, 0, 0), Pos("car1"));
+		Assert.Equal(new Vector3(-200, 0, 0), Pos("car2"));
+		Assert.Equal(new Vector3(-200, 0, 0), Pos("car3"));
+		Assert.True(Shown("eb") && Shown("green") && Shown("ub") && Shown("nb"));
+		Assert.False(Shown("blackground"));
+		Assert.Equal(6, PlayerPrefs.GetInt("stageopen"));
+		Play("run 13.1");
+		Assert.Equal(new Vector3(222, 20, -98), Pos("MainCamera"));
+		Play("run 14");
+		Assert.False(Shown("myboss"));
+		Assert.Equal(new Vector3(-200, 0, 0), Pos("car5"));
+	}
+
+	[Fact]
+	public void S17_intro_and_ending_moves()
+	{
+		Objects("blacksuv blackpolice blacktaxi b1head b2head black naphead srb longboard practice ngb stw");
+		Play("object MainCamera\nobject cam s17startcam s17startmove s17endmove\nrun 14.6");
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+		Assert.Equal(new Vector3(200, 0, 0), Pos("blackpolice"));
+		Assert.Equal(new Vector3(-200, 0, 0), Pos("blacktaxi"));
+		Assert.Equal(new Vector3(0, 1.55f, 0), Pos("ngb"));
+		Play("run 0.5");
+		Assert.False(Shown("black"));
+		Play("run 10");
+		Assert.Equal(new Vector3(300, 0, 0), Pos("srb"));
+		Near(new Vector3(0, 200, 0), Turn("stw"));
+	}
 }
