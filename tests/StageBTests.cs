@@ -137,4 +137,74 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(300, 0, 0), Pos("srb"));
 		Near(new Vector3(0, 200, 0), Turn("stw"));
 	}
+
+	[Fact]
+	public void S18_play_the_soldier_salutes_at_12_clears_at_15_and_the_goal_opens_stage_7()
+	{
+		Panels(0);
+		Objects("item3 srw MainCamera");
+		Play("object srw2 Rigidbody Animator\nobject gamemanager -goaltest\nobject cammgr -s18endcam\nobject goal tag=goal Rigidbody Animator -s12cowmove");
+		Play("object chute AudioSource s18objchk\nset chute s18objchk.acs acs\nset chute s18objchk.s6end end");
+		Prizes("1f 2f 3f hint");
+		Play("run 0.5\nenter chute prize_hint");
+		Assert.True(Obj("goal").GetComponent<s12cowmove>().enabled);
+		Assert.False(Shown("srw") || Shown("item3"));
+		int paid = CatchAll("chute", 12, ("1f", 1000), ("2f", 1000), ("3f", 1500));
+		Play("run 1");
+		Assert.True(Obj("gamemanager").GetComponent<goaltest>().enabled);
+		paid += CatchAll("chute", 3, ("3f", 1500));
+		Play("run 8.3");
+		Near(new Vector3(0, 180, 0), Turn("srw2"));
+		Assert.Equal("Salute", Obj("srw2").GetComponent<Animator>().state);
+		Assert.True(Obj("srw2").GetComponent<Rigidbody>().useGravity);
+		Play("run 3");
+		Assert.False(Obj("srw2").GetComponent<Animator>().enabled);
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Play("enter chute goal\nrun 4");
+		Assert.True(Shown("eb") && Shown("item3") && Shown("srw") && Shown("ub") && Shown("nb"));
+		Assert.Equal(7, PlayerPrefs.GetInt("stageopen"));
+		Play("run 8.1");
+		Assert.Equal(new Vector3(55, 15, 15), Pos("MainCamera"));
+		Near(new Vector3(10, 320, 0), Turn("MainCamera"));
+		Play("run 55");
+		Assert.Equal(3, Lines("sound end"));
+	}
+
+	[Fact]
+	public void S18_intro_cars_follow_path1_and_the_mill_turns()
+	{
+		Objects("blacksuv blackpolice car1 car2 bsw1 bsw2 bpw1 bpw2 spw spw2 spwhead spw2head item2 mm1a0 mm1a1 mm1a2 mm2a0 mm3a0 mm4a0 mm4a1 g1a0 g1a1 g1a2 sew m3a0 m4a0 m4a1 MainCamera");
+		Play("object path iTweenPath\nset path iTweenPath.pathName path1\nset path iTweenPath.nodes 0,0,10 10,0,10 10,0,30");
+		Play("object intro s18startcam s18startmove s18startmill\nrun 4");
+		Vector3 suv = Pos("blacksuv");
+		Assert.Equal(10, suv.x, 3);
+		Assert.InRange(suv.z, 10, 30);
+		Play("run 3.1");
+		Assert.Equal(new Vector3(10, 0, 30), Pos("blacksuv"));
+		Play("run 1");
+		Assert.Equal(new Vector3(10, 0, 30), Pos("blackpolice"));
+		Play("run 8");
+		Assert.False(Shown("item2"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Assert.Equal(new Vector3(0, 0, -100), Pos("car1"));
+		Assert.NotEqual(0, Turn("sew").z);
+		Play("click intro s18startmove.groove\nrun 0.31");
+		Near(new Vector3(0, 0, 300), Turn("mm1a0"));
+		Play("run 25");
+		Assert.False(Shown("spw") || Shown("spw2"));
+	}
+
+	[Fact]
+	public void S18_ending_dancers_the_windmill_walker_and_the_beeps()
+	{
+		Objects("chest1 chest2 chest3 chest4 chest5 m1a0 m1a1 m1a2 m2a0 m3a0 m4a0 m4a1 p1 p2 p3 p4 p5 p6 p7 jumpaxis1 jumpaxis2 jumpaxis3 jumpaxis4");
+		Play("object dance s18endmove\nobject walker s18srw\nobject beep1 AudioSource s18col1\nobject beep2 AudioSource s18col2\nobject start tag=startposition");
+		Play("set beep1 s18col1.beep1 b1\nset beep2 s18col2.beep1 b2\nrun 3.51");
+		Near(new Vector3(320, 0, 0), Turn("chest3"));
+		Play("run 20\nenter beep1 start\nenter beep2 start");
+		Assert.Equal(new Vector3(21, -0.2f, 37), Pos("walker"));
+		Assert.Equal("sound b1\nsound b2\n", Output);
+	}
 }
