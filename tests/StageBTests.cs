@@ -207,4 +207,70 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(21, -0.2f, 37), Pos("walker"));
 		Assert.Equal("sound b1\nsound b2\n", Output);
 	}
+
+	void S19Stage()
+	{
+		Panels(0);
+		Objects("a1 a2 a3 a4 a5 a6 a7 a8 a9 a10 ball ball2 gfl gfr gfs gfb aircraft airsmoke gfa gfa2 gma MainCamera");
+		Play("object cammgr -s19endcam\nobject s19objectchk AudioSource s19objchk\nset s19objectchk s19objchk.acs acs\nset s19objectchk s19objchk.s7hooray hooray");
+	}
+
+	[Fact]
+	public void S19_play_targets_pop_up_the_7th_bumps_the_count_and_case1_ends_with_stage_8()
+	{
+		S19Stage();
+		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9 case10");
+		Play("run 0.5");
+		Assert.False(Shown("gfa2") || Shown("airsmoke"));
+		int paid = 0;
+		for (int i = 2; i <= 8; i++) paid += CatchAll("s19objectchk", 1, ("case" + i, 1000));
+		Play("run 1");
+		Assert.True(Shown("gfa2"));
+		Assert.False(Shown("gfa"));
+		paid += CatchAll("s19objectchk", 1, ("case9", 1000)) + CatchAll("s19objectchk", 1, ("case10", 1000));
+		Play("run 8");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(new Vector3(0, 6.5f, 0), Pos("a10"));
+		Assert.Equal(new Vector3(0, 0, 0), Pos("a1"));
+		Play("enter s19objectchk prize_case1\nrun 4.01");
+		Assert.Equal(new Vector3(0, 6.5f, 0), Pos("a1"));
+		Assert.Equal(8, PlayerPrefs.GetInt("stageopen"));
+		Assert.True(Shown("eb") && Shown("ub") && Shown("nb"));
+		Assert.True(Obj("cammgr").GetComponent<s19endcam>().enabled);
+		Play("run 2.5");
+		Assert.True(Shown("airsmoke"));
+		Play("run 7");
+		Assert.Equal(new Vector3(0, 260, 71), Pos("MainCamera"));
+		Assert.Equal(new Vector3(300, 0, 0), Pos("aircraft"));
+	}
+
+	[Fact]
+	public void S19_intro_camera_paths_the_jump_and_grandma_bouncing_and_cheering()
+	{
+		S19Stage();
+		Objects("p1 p3 p4 p5 p6 p7 p9 p11 a0 fxgreen people1 ac0 ac1 ac2 ac3 ac4 ac5 ac6 ac7 ac8 ac9 ac10");
+		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,10,0 10,10,0");
+		Play("object path2 iTweenPath\nset path2 iTweenPath.pathName path2\nset path2 iTweenPath.nodes 0,20,0 0,6,-8");
+		Play("object p2 Rigidbody Animator\nobject gamemanager -s19twist\nobject gmachk s19gmachk\nobject intro s19startcam s19startmove\nobject cheer tag=hint2");
+		Play("run 5.01");
+		Assert.Equal("Running_Jump", Obj("p2").GetComponent<Animator>().state);
+		Assert.True(Shown("p5") && Shown("p3") && !Shown("p7"));
+		Play("run 4.95");
+		Assert.True(Obj("gamemanager").GetComponent<s19twist>().enabled);
+		Play("run 3");
+		Assert.False(Obj("gamemanager").GetComponent<s19twist>().enabled);
+		Assert.True(Shown("fxgreen"));
+		Assert.False(Shown("people1"));
+		Play("run 5.2");
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Near(new Vector3(355, 0, 0), Turn("MainCamera"));
+		Assert.True(Shown("gma"));
+		Assert.Equal(new Vector3(0, 6.5f, 0), Pos("a0"));
+		Play("run 1");
+		Assert.True(Pos("gma").y > 4);
+		Play("enter gmachk cheer\nrun 0.31");
+		Assert.Equal(1, Lines("sound hooray"));
+		Near(new Vector3(320, 0, 0), Turn("ac5"));
+	}
 }
