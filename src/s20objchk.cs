@@ -152,8 +152,8 @@ public class s20objchk : MonoBehaviour {
       StartCoroutine (jetsound ());
       // Only raises the unlock level, so a player who has already opened later stages keeps that
       // progress.
-      if (PlayerPrefs.GetInt ("stageopen") < 2) {
-        PlayerPrefs.SetInt ("stageopen", 2);
+      if (PlayerPrefs.GetInt ("stageopen") < 10) {
+        PlayerPrefs.SetInt ("stageopen", 10);
         PlayerPrefs.Save ();
       }
     }

@@ -241,6 +241,7 @@ public class s23objchk : MonoBehaviour {
 			yield return new WaitForSeconds(0.9f);
 			wind.SetActive(false);
 			yield return new WaitForSeconds(0.05f);
+			count++;
 		}
 	}
 	/// <summary>

@@ -83,8 +83,8 @@ public class s26endmove : MonoBehaviour {
 		while (count < 200){
 			yield return new WaitForSeconds(0.05f);
 			gt.transform.Rotate(new Vector3(0,20,0));
+			count++;
 		}
-		count++;
 		yield return new WaitForSeconds(23);
 	}
 }
