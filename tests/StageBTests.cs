@@ -273,4 +273,57 @@ public class StageBTests : GameTest
 		Assert.Equal(1, Lines("sound hooray"));
 		Near(new Vector3(320, 0, 0), Turn("ac5"));
 	}
+
+	void Path(string name, string nodes) =>
+		Play("object " + name + " iTweenPath\nset " + name + " iTweenPath.pathName " + name + "\nset " + name + " iTweenPath.nodes " + nodes);
+
+	[Fact]
+	public void S20_play_cars_pull_in_and_leave_the_kart_goes_at_7_and_the_goal_opens_stage_10()
+	{
+		Panels(0);
+		Play("prefs stageopen 9");
+		Objects("car10 car11 car12 car13 car14 car15 car16 car17 car18 car19 ft1 ft2 fs1 fs2 ffx3 ffx4 ffx5 spot car20 fighterjet MainCamera ffx1 ffx2");
+		Path("path2", "0,10,0 0,6,-8");
+		Path("jetpath", "0,50,0 100,50,0");
+		Play("object car00 tag=goal -s20endmove -s20kartgo\nobject chute AudioSource s20objchk\nset chute s20objchk.acs acs");
+		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9");
+		Play("run 0.5");
+		int paid = 0;
+		for (int i = 1; i <= 7; i++) paid += CatchAll("chute", 1, ("case" + i, 1000));
+		Play("run 1");
+		Assert.True(Obj("car00").GetComponent<s20kartgo>().enabled);
+		paid += CatchAll("chute", 1, ("case8", 1000)) + CatchAll("chute", 1, ("case9", 1000));
+		Play("run 4");
+		Assert.Equal(new Vector3(9, -0.5f, 40), Pos("car11"));
+		Assert.Equal(new Vector3(0.3f, 6.9f, -0.7f), Pos("car00"));
+		Near(new Vector3(0, 90, 0), Turn("car00"));
+		Play("run 5");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Play("run 12");
+		Assert.Equal(new Vector3(-420, 0, 879), Pos("car11"));
+		Assert.Equal(new Vector3(-390, 0, 893), Pos("car12"));
+		Play("enter chute car00\nrun 5");
+		Assert.Equal(10, PlayerPrefs.GetInt("stageopen"));
+		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Play("run 10");
+		Assert.Equal(new Vector3(-402, 0, 850), Pos("car10"));
+		Assert.Equal(new Vector3(100, 50, 0), Pos("fighterjet"));
+		Assert.Equal(10, Pos("spot").y, 3);
+	}
+
+	[Fact]
+	public void S20_intro_camera_follows_path1_and_the_bike_and_cars_drive_off()
+	{
+		Path("path1", "130,20,57 0,6,-8");
+		Objects("motorbike scar01 scar02 MainCamera");
+		Play("object intro s20startcam s20startmove\nrun 6.01");
+		Assert.Equal(new Vector3(130, 6, 57), Pos("MainCamera"));
+		Assert.Equal(new Vector3(138, -0.2f, -20), Pos("motorbike"));
+		Play("run 5");
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+		Assert.Equal(new Vector3(-420, 0, 879), Pos("scar01"));
+	}
 }
