@@ -326,4 +326,73 @@ public class StageBTests : GameTest
 		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
 		Assert.Equal(new Vector3(-420, 0, 879), Pos("scar01"));
 	}
+
+	const string S21Parts = "a1p1 a1p2 a1p3 a2p1 a3p1 a3p2 a4p1 a4p2 a4p3 a6p1 a6p2 a6p3 a9p1 a9p2 a11p1";
+
+	[Fact]
+	public void S21_play_the_band_rises_the_crew_walks_at_8_hits_and_the_goal_opens_stage_11()
+	{
+		Panels(0);
+		for (int i = 1; i <= 13; i++) Play("object a" + i + " at=0,-5,0");
+		Objects(S21Parts + " pts cman leg1 leg2 camboy MainCamera ptc");
+		Path("path1", "0,5,0 4,0,0");
+		Path("path2", "0,10,-20 0,6,-8");
+		Play("object broadcam -s21endmove\nobject scw -s21scwjump\nobject cammgr -s21endcam\nobject colpad AudioSource s21colpad\nobject goal tag=goal");
+		Play("object chute AudioSource s21objchk\nset chute s21objchk.acs acs");
+		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9 case10 case11 case12");
+		Play("run 0.5");
+		Assert.False(Shown("colpad"));
+		int[] pays = { 1500, 1000, 1000, 2000, 1500, 1500, 1000, 1500, 1000, 1000, 1000, 1000 };
+		int paid = 0;
+		for (int i = 1; i <= 12; i++) paid += CatchAll("chute", 1, ("case" + i, pays[i - 1]));
+		Play("run 10.25");
+		Assert.True(Obj("broadcam").GetComponent<s21endmove>().enabled);
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(new Vector3(0, 0, 0), Pos("a12"));
+		Assert.Equal(new Vector3(0, -5, 0), Pos("a13"));
+		Assert.InRange(Pos("a6p3").z, 1, 16.5f);
+		Play("run 3");
+		Assert.Equal(new Vector3(3, 0, 0), Pos("cman"));
+		Assert.Equal(new Vector3(3, 0, 0), Pos("broadcam"));
+		Play("enter chute goal\nrun 3");
+		Assert.Equal(new Vector3(0, 0, 0), Pos("a13"));
+		Assert.True(Shown("eb") && Shown("ub") && Shown("nb") && Shown("colpad"));
+		Assert.False(Shown("ptc"));
+		Assert.Equal(11, PlayerPrefs.GetInt("stageopen"));
+		Play("run 8.01");
+		Assert.Equal(new Vector3(4, 0, 0), Pos("scw"));
+		Play("run 10");
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Assert.Equal(250, Turn("MainCamera").y, 1);
+	}
+
+	[Fact]
+	public void S21_intro_camera_ship_parts_swinging_and_the_pad_boom()
+	{
+		Objects(S21Parts + " MainCamera ttr ewt pts ptc");
+		Play("object intro s21startcam s21startmove s21moves\nobject pad AudioSource s21colpad\nobject amp tag=case20\nset pad s21colpad.boom boom\nrun 0.31");
+		Near(new Vector3(0, 0, 140), Turn("a1p1"));
+		Assert.False(Shown("ptc"));
+		Play("enter pad amp\nrun 9.8");
+		Assert.True(Shown("ptc"));
+		Assert.Equal(1, Lines("sound boom"));
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Assert.Equal(-35, Pos("ewt").y, 3);
+		Play("run 25");
+		Assert.False(Shown("ttr") || Shown("pts"));
+		Assert.Equal(new Vector3(0, 0, 800), Pos("ttr"));
+	}
+
+	[Fact]
+	public void S22_props_swing_three_parts()
+	{
+		Objects("a1p1 a1p2 a1p3");
+		Play("object props s22test\nrun 0.51");
+		Near(new Vector3(350, 0, 0), Turn("a1p1"));
+		Near(new Vector3(45, 0, 0), Turn("a1p2"));
+		Near(new Vector3(0, 0, 350), Turn("a1p3"));
+		Play("run 0.5");
+		Near(new Vector3(0, 0, 0), Turn("a1p2"));
+	}
 }
