@@ -395,4 +395,67 @@ public class StageBTests : GameTest
 		Play("run 0.5");
 		Near(new Vector3(0, 0, 0), Turn("a1p2"));
 	}
+
+	[Fact]
+	public void S23_play_the_bike_rides_at_8_clears_at_12_and_the_goal_opens_stage_12_with_30_wind_blinks()
+	{
+		Panels(0);
+		Objects("o1 o2 o3 o4 wind MainCamera tsmoke bfw");
+		Play("object smr at=3,0,0 -s23bikemove\nobject goal tag=goal\nobject chute AudioSource s23objchk\nset chute s23objchk.acs acs\nset chute s23objchk.smoke smoke");
+		Prizes("1f");
+		Play("run 0.5");
+		Assert.False(Shown("o1") || Shown("wind") || Shown("tsmoke"));
+		int paid = CatchAll("chute", 8, ("1f", 1000));
+		Play("run 1");
+		Assert.True(Shown("tsmoke"));
+		Play("run 1");
+		Assert.True(Obj("smr").GetComponent<s23bikemove>().enabled);
+		paid += CatchAll("chute", 3, ("1f", 1000));
+		Play("run 20");
+		Assert.False(Shown("tsmoke"));
+		Assert.Equal(new Vector3(-2, 0, 0), Pos("smr"));
+		Near(new Vector3(0, 220, 0), Turn("smr"));
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(2, Lines("sound smoke"));
+		Play("enter chute goal");
+		int blinks = 0;
+		bool was = false;
+		for (int i = 0; i < 4000; i++)
+		{
+			Play("run 0.01");
+			if (Shown("wind") && !was) blinks++;
+			was = Shown("wind");
+		}
+		Assert.False(Shown("wind"));
+		Assert.Equal(30, blinks);
+		Assert.Equal(12, PlayerPrefs.GetInt("stageopen"));
+		Assert.True(Shown("eb") && Shown("ub") && Shown("nb") && Shown("o1"));
+		Assert.False(Shown("o2"));
+		Near(new Vector3(0, 100, 0), Turn("MainCamera"));
+	}
+
+	[Fact]
+	public void S23_intro_camera_and_the_pump()
+	{
+		Objects("MainCamera a1 a2 a3 a4 a5 a6 a7 a8 a9 sgw");
+		Play("object intro s23startcam s23startmove\nrun 20");
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+		Assert.Equal(15.5f, Pos("a3").x, 3);
+		Near(new Vector3(0, 0, 0), Turn("a8"));
+		Assert.False(Shown("sgw"));
+	}
+
+	[Fact]
+	public void S24_intro_camera_and_the_bouncing_figure()
+	{
+		Objects("MainCamera p1 p2a1");
+		Play("object intro s24startcam s24startmove\nrun 1.61");
+		Assert.Equal(new Vector3(0, 4.5f, 0), Pos("p1"));
+		Near(new Vector3(340, 0, 0), Turn("p2a1"));
+		Play("run 7.4");
+		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
+		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
+	}
 }
