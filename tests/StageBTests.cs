@@ -458,4 +458,54 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
 		Near(new Vector3(5, 0, 0), Turn("MainCamera"));
 	}
+
+	[Fact]
+	public void S26_play_carts_leave_the_wine_is_handed_over_at_8_and_the_goal_opens_stage_13()
+	{
+		Panels(0);
+		Objects("MainCamera c1 c2 c3 c3m1 c4 c4m1 c4m2 c4m3 c4m4 c5 c5m1 c5m2 c6 c6m1 c6m2 c6m3 c7 c7m1 c7m2 c7m3 c8 c8m1 c8m2 c10");
+		Objects("goalman goalmanm1 goalmanm2 goalmanm3 rhand milkpaticle g0 g1 g2 g3 gt gtr g1m1 g1m2 g2m1 g2m2 g3m1 g3m2 g0m1 g0m2");
+		Path("path1", "0,0,10 10,0,10");
+		Play("object goalwine Rigidbody\nobject c9 Animator\nobject gamemanager -s26endmove\nobject goal tag=goal\nobject drop tag=case0");
+		Play("object chute AudioSource s26objchk\nset chute s26objchk.acs acs\nset chute s26objchk.s13end end");
+		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9 case10");
+		Obj("goalwine").GetComponent<Rigidbody>().useGravity = false;
+		Play("run 0.5");
+		int paid = 0;
+		for (int i = 1; i <= 8; i++) paid += CatchAll("chute", 1, ("case" + i, 1000));
+		Play("run 6.5");
+		Near(new Vector3(0, 90, 0), Turn("goalmanm1"));
+		paid += CatchAll("chute", 1, ("case9", 1000)) + CatchAll("chute", 1, ("case10", 1000));
+		Assert.Equal("CowBull_Walk", Obj("c9").GetComponent<Animator>().state);
+		Play("run 15");
+		Assert.Equal(paid + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(new Vector3(-60, 0, 0), Pos("c9"));
+		Assert.Equal(new Vector3(-60, 0, 0), Pos("c1"));
+		Play("enter chute drop");
+		Assert.True(Obj("goalwine").GetComponent<Rigidbody>().useGravity);
+		Play("enter chute goal\nrun 3");
+		Assert.Null(Obj("goal"));
+		Assert.Equal(13, PlayerPrefs.GetInt("stageopen"));
+		Assert.Equal(-12, Pos("MainCamera").z, 3);
+		Near(new Vector3(0, 40, 0), Turn("MainCamera"));
+		Play("run 8");
+		Assert.Equal(40, Turn("gt").y, 1);
+		Assert.True(Shown("ub") && Shown("nb"));
+		Play("run 14");
+		Assert.Equal(40, Turn("gt").y, 1);
+		Assert.Equal(new Vector3(10, 0, 10), Pos("g1"));
+		Assert.Equal(Pos("gtr"), Pos("g1m1"));
+		Assert.Equal(2, Lines("sound end"));
+	}
+
+	[Fact]
+	public void S26_intro_camera()
+	{
+		Play("object MainCamera at=0,20,-30\nobject cam s26startcam\nrun 3.01");
+		Near(new Vector3(10, 30, 0), Turn("MainCamera"));
+		Play("run 4");
+		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
+		Near(new Vector3(10, 0, 0), Turn("MainCamera"));
+	}
 }
