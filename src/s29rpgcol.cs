@@ -904,7 +904,7 @@ public class s29rpgcol : MonoBehaviour
 				yield return new WaitForSeconds (0.5f);
 		
 		
-				dam4.SetActive (true);
+				dam3.SetActive (true);
 		
 		
 				yield return new WaitForSeconds (1);
