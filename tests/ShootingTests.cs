@@ -1,0 +1,90 @@
+using UnityEngine;
+using Xunit;
+
+public class ShootingTests : GameTest
+{
+	// Objects of that name, each with the given components.
+	void With(string components, string names)
+	{
+		foreach (string n in names.Split(' ', System.StringSplitOptions.RemoveEmptyEntries)) Play("object " + n + " " + components);
+	}
+
+	[Theory]
+	[InlineData("aim1", "x", 25f, 100f)]
+	[InlineData("aim2", "y", 25f, 70f)]
+	[InlineData("s30right", "x", 25f, 40f)]
+	[InlineData("s30left", "x", -25f, -40f)]
+	[InlineData("s25joystickcon", "x", 6f, 15.25f)]
+	[InlineData("s25rbcon", "y", 6f, 25f)]
+	public void F1_aim_buttons_move_the_crosspoint_while_held_up_to_their_limit(string button, string axis, float speed, float limit)
+	{
+		Play("object crosspoint\nobject redbutton\nobject b2\nobject aim " + button + "\nrun 0.01\npress aim\nrun 1\nrelease aim\nrun 1");
+		Vector3 p = Pos("crosspoint");
+		Assert.Equal(speed, axis == "x" ? p.x : p.y, 1);
+		Play("press aim\nrun 10");
+		p = Pos("crosspoint");
+		Assert.InRange(System.Math.Abs(axis == "x" ? p.x : p.y), System.Math.Abs(limit), System.Math.Abs(limit) + 0.3f);
+	}
+
+	void S28Stage(int score)
+	{
+		Play("prefs score " + score + "\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text");
+		Objects("crosspoint smb eb ub b2 destination smbhead menu2 restart lobby pointshop");
+		Obj("destination").transform.position = new Vector3(0, 0, 50);
+		Play("object bullet AudioSource s28bulletcol\nset bullet s28bulletcol.shot shot\nset bullet s28bulletcol.acs acs\nrun 0.1");
+	}
+
+	[Fact]
+	public void F2_s28_each_shot_costs_500_hits_pay_and_15_open_the_next_stage()
+	{
+		S28Stage(5000);
+		Play("click bullet s28bulletcol.pistolshot\nrun 1");
+		Assert.Equal(4500, ScoreManager.score);
+		Assert.False(Shown("b2"));
+		Assert.Equal(1, Lines("sound shot"));
+		Play("run 1.01");
+		Assert.Equal(new Vector3(0, 0, 50), Pos("bullet"));
+		Play("run 0.1");
+		Assert.Equal(Pos("smbhead"), Pos("bullet"));
+		Assert.True(Shown("b2"));
+		for (int i = 0; i < 15; i++) Play("object target" + i + " tag=case" + (i % 2 + 1) + "\nenter bullet target" + i);
+		Play("run 2");
+		Near(new Vector3(90, 0, 0), Turn("target0"));
+		Assert.Equal(4500 + 8 * 1000 + 7 * 500, ScoreManager.score);
+		Assert.Equal(2, PlayerPrefs.GetInt("fpsstageopen"));
+		Assert.True(Shown("eb") && Shown("nb") && Shown("ub"));
+		Play("object target15 tag=case1\nenter bullet target15\nobject target16 tag=case2\nenter bullet target16\nrun 10");
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(4500 + 9 * 1000 + 8 * 500 + 3000, ScoreManager.score);
+	}
+
+	[Fact]
+	public void No_shot_is_offered_below_500_and_fpsstageopen_is_never_lowered()
+	{
+		Play("prefs fpsstageopen 5");
+		S28Stage(900);
+		Play("click bullet s28bulletcol.pistolshot\nrun 2.5");
+		Assert.Equal(400, ScoreManager.score);
+		Assert.False(Shown("b2"));
+		for (int i = 0; i < 15; i++) Play("object target" + i + " tag=case2\nenter bullet target" + i);
+		Play("run 2");
+		Assert.Equal(5, PlayerPrefs.GetInt("fpsstageopen"));
+	}
+
+	[Fact]
+	public void F8_hit_sounds_by_tag_and_the_soldier_on_keys_1_to_6()
+	{
+		Play("object rocket AudioSource bulletcol\nobject amoman Animator\nobject soldier military");
+		for (int i = 1; i <= 4; i++) Play("set rocket bulletcol.hit" + i + " hit" + i + "\nobject t" + i + " tag=case" + i);
+		Play("object t5 tag=case5\nrun 0.01");
+		Assert.Equal("Walk", Obj("amoman").GetComponent<Animator>().state);
+		Play("enter t1 rocket\nenter t2 rocket\nenter t3 rocket\nenter t4 rocket\nenter t5 rocket");
+		Assert.Equal("sound hit1\nsound hit2\nsound hit3\nsound hit4\n", Output);
+		string[] states = { "Character_UZI_Idle", "UZI_Reload", "UZI_SingleShot", "UZI_FullAuto_Shoot", "Character_MiniGun", "Character_RPG_Shoot" };
+		for (int k = 1; k <= 6; k++)
+		{
+			Play("key " + k);
+			Assert.Equal(states[k - 1], Obj("amoman").GetComponent<Animator>().state);
+		}
+	}
+}
