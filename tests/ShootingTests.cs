@@ -87,4 +87,49 @@ public class ShootingTests : GameTest
 			Assert.Equal(states[k - 1], Obj("amoman").GetComponent<Animator>().state);
 		}
 	}
+
+	[Fact]
+	public void F3_s25_fire_buttons_the_shot_hits_bring_the_enemy_at_13_and_the_goal_opens_stage_3()
+	{
+		Play("prefs score 3000\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject crosspoint at=-16,0,0");
+		Objects("eb ub MainCamera item2 steam tank2 t2turret pobanjang t2cap heli mrotor trotor enemy bullet2 enemygun b1 b2 menu2 restart lobby pointshop");
+		Objects("bullet cppoint smbbody pistolgun destination tank1 turret1 smb");
+		Obj("destination").transform.position = new Vector3(0, 0, 40);
+		Obj("cppoint").transform.position = new Vector3(-16, 5, 0);
+		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,0,10 0,0,30");
+		Play("object buttons s25btncon\nobject gun -s25stickmove\nobject intro s25startmove\nobject range AudioSource BoxCollider s25objchk\nset range s25objchk.acs acs\nobject goal tag=goal");
+		Play("run 0.6");
+		Assert.True(Shown("b1"));
+		Assert.False(Shown("b2") || Shown("enemy") || Shown("steam"));
+		Play("click buttons s25btncon.b1kill\nclick buttons s25btncon.b2kill\nclick gun s25stickmove.Start\nclick range s25objchk.scorespend");
+		Assert.False(Shown("b1") || Shown("b2"));
+		Assert.Equal(2500, ScoreManager.score);
+		Play("run 2.05");
+		Assert.Equal(new Vector3(0, 0, 40), Pos("bullet"));
+		Play("run 0.9");
+		Assert.Equal(new Vector3(-16, 5, 0), Pos("crosspoint"));
+		int paid = 0;
+		for (int i = 0; i < 13; i++)
+		{
+			Play("object target" + i + " tag=case" + (i % 4 + 1) + "\nenter range target" + i);
+			paid += i % 4 == 0 ? 500 : 1000;
+		}
+		Play("run 1.5");
+		Assert.True(Shown("enemy"));
+		for (int i = 13; i < 16; i++) Play("object target" + i + " tag=case2\nenter range target" + i);
+		Play("run 9");
+		Assert.Equal(2500 + paid + 3000 + 3000, ScoreManager.score);
+		Assert.Equal(1, Lines("sound acs"));
+		Assert.False(Shown("tank1"));
+		Play("enter range goal\nrun 3.01");
+		Assert.Null(Obj("goal"));
+		Assert.Equal(3, PlayerPrefs.GetInt("fpsstageopen"));
+		Assert.True(Shown("eb"));
+		Assert.False(Obj("range").GetComponent<BoxCollider>().enabled);
+		Play("run 17");
+		Assert.True(Shown("steam") && Shown("ub") && Shown("nb"));
+		Play("run 30");
+		Assert.False(Shown("tank2") || Shown("heli"));
+		Assert.Equal(new Vector3(0, 0, 30), Pos("tank2"));
+	}
 }
