@@ -132,4 +132,70 @@ public class ShootingTests : GameTest
 		Assert.False(Shown("tank2") || Shown("heli"));
 		Assert.Equal(new Vector3(0, 0, 30), Pos("tank2"));
 	}
+
+	const string RocketPanel = "crosspoint smb smbbody eb ub mf b2 bulletshape destination smbhead menu2 restart lobby pointshop b1 rpgsmoke rpgp1 item2 aim1 beagle";
+
+	// A rocket stage: the panels, the launcher, the camera path and the rocket with its script.
+	void RocketStage(string script, string objects)
+	{
+		Play("prefs score 5000\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject regame Text\nobject MainCamera\nobject bullet Rigidbody\nobject beagle Animator");
+		Objects(RocketPanel + " " + objects);
+		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,10,0 0,9,-10");
+		Play("object path2 iTweenPath\nset path2 iTweenPath.pathName path2\nset path2 iTweenPath.nodes 0,10,0 10,10,0");
+		Obj("destination").transform.position = new Vector3(0, 0, 60);
+		Play("object rocket AudioSource " + script + "\nset rocket " + script + ".shot shot\nset rocket " + script + ".acs acs\nset rocket " + script + ".explosion boom");
+	}
+
+	// Each target: tagged by its case, with the collider its script turns off once hit.
+	void Targets(int count, string extra = "")
+	{
+		for (int i = 1; i <= count; i++) Play("object t" + i + " tag=case" + i + " BoxCollider " + extra);
+	}
+
+	const string S29Objects = "smm smmhead t1fx t2fx t3fx t4fx t5fx t6fx t7fx t8fx t9fx t1fx2 t2fx2 t3fx2 t4fx2 t5fx2 t6fx2 t7fx2 t8fx2 t9fx2 mm1 mm2 mm3 mm4 mm5 mm6 mm7 mm8 bomb1 bomb2 bomb3 bomb6 bomb7 bomb8 dam1 dam2 dam3 dam4 dam5 dam6";
+
+	[Fact]
+	public void F4_s29_rockets_cost_500_eight_tanks_clear_the_field_and_the_helicopter_opens_stage_4()
+	{
+		RocketStage("s29rpgcol", S29Objects);
+		Targets(8);
+		Play("object t9 tag=case9 BoxCollider Rigidbody\nrun 0.1");
+		Assert.False(Shown("t9") || Shown("b2") || Shown("mf") || Shown("dam3"));
+		Play("click rocket s29rpgcol.b1kill\nclick rocket s29rpgcol.b2kill\nrun 3.2");
+		Assert.Equal(4500, ScoreManager.score);
+		Assert.True(Shown("b1"));
+		Assert.Equal(new Vector3(0.65f, 18.6f, -12), Pos("bullet"));
+		for (int i = 1; i <= 8; i++) Play("enter t" + i + " rocket");
+		Play("run 2");
+		Assert.False(Obj("t1").GetComponent<BoxCollider>().enabled);
+		Assert.Equal(12500, ScoreManager.score);
+		Play("run 8");
+		Assert.Equal(15500, ScoreManager.score);
+		Assert.True(Shown("t9"));
+		Assert.Null(Obj("t8"));
+		Play("run 20");
+		Assert.True(Shown("dam4") && Shown("dam5") && Shown("dam6") && Shown("dam3"));
+		Play("enter t9 rocket\nrun 4.1");
+		Assert.Equal(4, PlayerPrefs.GetInt("fpsstageopen"));
+		Assert.True(Obj("t9").GetComponent<Rigidbody>().useGravity);
+		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
+		Assert.Equal("RunFast", Obj("beagle").GetComponent<Animator>().state);
+		Assert.False(Shown("mf"));
+	}
+
+	[Fact]
+	public void F4_s29_the_tanks_attack_and_the_clock_fails_the_mission_below_8()
+	{
+		RocketStage("s29rpgcol", S29Objects);
+		Targets(8);
+		Play("object t9 tag=case9 BoxCollider Rigidbody\nrun 46.2");
+		Assert.True(Shown("dam2") && Shown("t6fx2"));
+		Assert.Equal(new Vector3(-7, 24, -70), Pos("bomb1"));
+		Play("enter t1 rocket\nrun 68.7");
+		Assert.False(Shown("mf"));
+		Play("run 0.2");
+		Assert.True(Shown("mf") && Shown("ub") && Shown("regame"));
+		Assert.False(Shown("b1") || Shown("b2"));
+		Assert.Equal(0, PlayerPrefs.GetInt("fpsstageopen"));
+	}
 }
