@@ -133,9 +133,9 @@ public class ShootingTests : GameTest
 		Assert.Equal(new Vector3(0, 0, 30), Pos("tank2"));
 	}
 
-	const string RocketPanel = "crosspoint smb smbbody eb ub mf b2 bulletshape destination smbhead menu2 restart lobby pointshop b1 rpgsmoke rpgp1 item2 aim1 beagle";
+	const string RocketPanel = "crosspoint smb smbbody eb ub mf b2 destination smbhead menu2 restart lobby pointshop b1 rpgsmoke rpgp1 item2 aim1";
 
-	// A rocket stage: the panels, the launcher, the camera path and the rocket with its script.
+	// A rocket stage: the panels, the launcher, the camera paths and the rocket, "bulletshape", with its script.
 	void RocketStage(string script, string objects)
 	{
 		Play("prefs score 5000\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject regame Text\nobject MainCamera\nobject bullet Rigidbody\nobject beagle Animator");
@@ -143,7 +143,7 @@ public class ShootingTests : GameTest
 		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,10,0 0,9,-10");
 		Play("object path2 iTweenPath\nset path2 iTweenPath.pathName path2\nset path2 iTweenPath.nodes 0,10,0 10,10,0");
 		Obj("destination").transform.position = new Vector3(0, 0, 60);
-		Play("object rocket AudioSource " + script + "\nset rocket " + script + ".shot shot\nset rocket " + script + ".acs acs\nset rocket " + script + ".explosion boom");
+		Play("object bulletshape AudioSource " + script + "\nset bulletshape " + script + ".shot shot\nset bulletshape " + script + ".acs acs\nset bulletshape " + script + ".explosion boom");
 	}
 
 	// Each target: tagged by its case, with the collider its script turns off once hit.
@@ -161,11 +161,11 @@ public class ShootingTests : GameTest
 		Targets(8);
 		Play("object t9 tag=case9 BoxCollider Rigidbody\nrun 0.1");
 		Assert.False(Shown("t9") || Shown("b2") || Shown("mf") || Shown("dam3"));
-		Play("click rocket s29rpgcol.b1kill\nclick rocket s29rpgcol.b2kill\nrun 3.2");
+		Play("click bulletshape s29rpgcol.b1kill\nclick bulletshape s29rpgcol.b2kill\nrun 3.2");
 		Assert.Equal(4500, ScoreManager.score);
 		Assert.True(Shown("b1"));
 		Assert.Equal(new Vector3(0.65f, 18.6f, -12), Pos("bullet"));
-		for (int i = 1; i <= 8; i++) Play("enter t" + i + " rocket");
+		for (int i = 1; i <= 8; i++) Play("enter t" + i + " bulletshape");
 		Play("run 2");
 		Assert.False(Obj("t1").GetComponent<BoxCollider>().enabled);
 		Assert.Equal(12500, ScoreManager.score);
@@ -175,7 +175,7 @@ public class ShootingTests : GameTest
 		Assert.Null(Obj("t8"));
 		Play("run 20");
 		Assert.True(Shown("dam4") && Shown("dam5") && Shown("dam6") && Shown("dam3"));
-		Play("enter t9 rocket\nrun 4.1");
+		Play("enter t9 bulletshape\nrun 4.1");
 		Assert.Equal(4, PlayerPrefs.GetInt("fpsstageopen"));
 		Assert.True(Obj("t9").GetComponent<Rigidbody>().useGravity);
 		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
@@ -191,11 +191,119 @@ public class ShootingTests : GameTest
 		Play("object t9 tag=case9 BoxCollider Rigidbody\nrun 46.2");
 		Assert.True(Shown("dam2") && Shown("t6fx2"));
 		Assert.Equal(new Vector3(-7, 24, -70), Pos("bomb1"));
-		Play("enter t1 rocket\nrun 68.7");
+		Play("enter t1 bulletshape\nrun 68.7");
 		Assert.False(Shown("mf"));
 		Play("run 0.2");
 		Assert.True(Shown("mf") && Shown("ub") && Shown("regame"));
 		Assert.False(Shown("b1") || Shown("b2"));
 		Assert.Equal(0, PlayerPrefs.GetInt("fpsstageopen"));
+	}
+
+	const string S30Objects = "truck1 truck2 truck1w2 truck2w2 t13t t14t radar bomb1 bomb2 bomb3 bomb6 bomb7 bomb8 bomb11_1 bomb11_2 bomb11_3 bomb12_1 bomb12_2 bomb12_3 bomb13_1 bomb13_2 bomb13_3 bomb14_1 bomb14_2 bomb14_3 "
+		+ "t1fx t2fx t3fx t4fx t5fx t6fx t7fx t8fx t9fx t10fx t11fx t12fx t13fx t14fx t15fx t16fx t1fx2 t2fx2 t3fx2 t4fx2 t5fx2 t6fx2 t7fx2 t8fx2 t9fx2 t15fx2 t16fx2 "
+		+ "mm1 mm2 mm3 mm4 mm5 mm6 mm7 mm8 mm9 mm10 mm11 mm12 mm13 mm14 mm15 mm16";
+
+	// The rocket stages' shared parts: damage effects, the guarded wall, the two helicopters.
+	void RocketTargets(int count, string guard)
+	{
+		With("ParticleSystem", "dam1 dam2 dam3 dam4 dam5 dam6");
+		Play("object mfcheck BoxCollider " + guard + "\nobject t9 tag=case9 BoxCollider Rigidbody\nobject t10 tag=case10 BoxCollider Rigidbody");
+		for (int i = 1; i <= count; i++) if (i != 9 && i != 10) Play("object t" + i + " tag=case" + i + " BoxCollider");
+	}
+
+	[Fact]
+	public void F5_s30_sixteen_hits_open_stage_5_and_the_trucks_leave()
+	{
+		RocketStage("s30rpgcol", S30Objects);
+		RocketTargets(16, "mfchk");
+		Play("run 0.1");
+		Assert.True(Obj("dam5").GetComponent<ParticleSystem>() != null);
+		Play("click bulletshape s30rpgcol.b1kill\nclick bulletshape s30rpgcol.b2kill\nrun 3.2");
+		Assert.Equal(4500, ScoreManager.score);
+		Assert.True(Shown("b1"));
+		for (int i = 1; i <= 16; i++) Play("enter t" + i + " bulletshape");
+		Play("run 2");
+		Assert.Equal(4500 + 14000, ScoreManager.score);
+		Assert.Equal(5, PlayerPrefs.GetInt("fpsstageopen"));
+		Assert.False(Obj("mfcheck").GetComponent<BoxCollider>().enabled);
+		Play("run 6");
+		Assert.Equal(4500 + 14000 + 3000, ScoreManager.score);
+		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
+		Play("run 24");
+		Assert.Equal(new Vector3(10, 10, 0), Pos("truck2"));
+		Assert.Equal(new Vector3(0, 22, 1), Pos("MainCamera"));
+		Assert.False(Shown("mf"));
+	}
+
+	[Fact]
+	public void F5_s30_any_contact_with_the_guarded_wall_fails_the_mission()
+	{
+		RocketStage("s30rpgcol", S30Objects);
+		RocketTargets(16, "mfchk");
+		Play("object stray\nrun 0.1\nenter mfcheck stray");
+		Assert.True(Shown("mf") && Shown("ub") && Shown("regame"));
+		Assert.False(Shown("b1") || Shown("b2"));
+	}
+
+	const string S31Objects = S30Objects + " lbman t17fx t18fx t19fx t20fx t21fx t22fx t23fx t24fx l1 l2 l3 l4 jet";
+
+	[Fact]
+	public void F6_s31_twenty_four_hits_open_stage_6_and_the_flare_burns_down()
+	{
+		RocketStage("s31col", S31Objects);
+		RocketTargets(24, "mfchk2");
+		Play("object lightbomb Light\nobject lbp ParticleSystem\nrun 0.1");
+		Assert.False(Shown("lightbomb"));
+		int paid = 0;
+		for (int i = 1; i <= 24; i++)
+		{
+			Play("enter t" + i + " bulletshape");
+			paid += i <= 8 || (i >= 11 && i <= 14) ? 1000 : i >= 15 ? 500 : 0;
+		}
+		Play("run 2");
+		Assert.Equal(6, PlayerPrefs.GetInt("fpsstageopen"));
+		Play("run 10");
+		Assert.Equal(5000 + paid + 3000, ScoreManager.score);
+		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
+		Assert.False(Shown("mf"));
+	}
+
+	[Fact]
+	public void F6_s31_the_guard_fails_the_mission_and_the_flare_lights_up()
+	{
+		RocketStage("s31col", S31Objects);
+		RocketTargets(24, "mfchk2");
+		Play("object lightbomb Light\nobject lbp ParticleSystem\nobject stray\nrun 7");
+		Assert.True(Shown("lightbomb"));
+		Assert.Equal(10, Obj("lightbomb").GetComponent<Light>().intensity, 1);
+		Play("enter mfcheck stray");
+		Assert.True(Shown("mf") && Shown("ub") && Shown("regame"));
+		Assert.False(Shown("b1") || Shown("b2"));
+	}
+
+	[Fact]
+	public void F7_s30_park_each_target_shot_raises_its_marker_and_eight_end_the_game()
+	{
+		Play("prefs score 5000\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject MainCamera\nobject bullet");
+		Objects("crosspoint smb smbbody eb ub b2 destination smbhead menu2 restart lobby pointshop b1 ffx target09 cleft captain ehead");
+		for (int i = 1; i <= 8; i++) Play("object target0" + i + " tag=case" + i + " BoxCollider\nobject ss0" + i + " at=0,-10,0");
+		Obj("destination").transform.position = new Vector3(0, 0, 30);
+		Play("object bulletshape AudioSource s30playpark\nset bulletshape s30playpark.acs acs\nrun 0.1\nclick bulletshape s30playpark.b2kill\nrun 0.5");
+		Assert.Equal(4500, ScoreManager.score);
+		Assert.False(Shown("b2"));
+		Assert.NotEqual(0, Pos("target01").x);
+		Play("run 0.7");
+		Assert.True(Shown("b2"));
+		for (int i = 1; i <= 8; i++) Play("enter target0" + i + " bulletshape");
+		Assert.True(Shown("ffx"));
+		Play("run 10");
+		Assert.Null(Obj("target01"));
+		Assert.Equal(new Vector3(0, 0, 0), Pos("ss05"));
+		Assert.Equal(4500 + 8000 + 3000, ScoreManager.score);
+		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
+		Play("run 10");
+		Assert.Equal(32, Pos("MainCamera").x, 3);
+		Assert.Equal(350, Pos("MainCamera").z, 3);
+		Assert.InRange(Pos("MainCamera").y, 86.5f, 87);
 	}
 }
