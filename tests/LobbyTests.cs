@@ -18,14 +18,14 @@ public class LobbyTests : GameTest
 	[Fact]
 	public void L2_first_run_gift_is_given_once_and_ads_start_only_while_not_removed()
 	{
-		Play("object scoretext Text ScoreManager\nobject lobbymgr lobbymanager");
+		Play("object scoretext Text ScoreManager\nobject lobbymgr -lobbymanager");
 		Assert.Equal(30000, ScoreManager.score);
 		Assert.Equal(1, PlayerPrefs.GetInt("stm"));
 		Assert.Equal(1, Lines("ad Init"));
 		ScoreManager.score = 700;
 		Play("run 0.02\nprefs adoff 1");
 		Restart();
-		Play("object scoretext Text ScoreManager\nobject lobbymgr fpslobbymanager\nobject lobbymgr2 lobbymanager\nrun 0.02");
+		Play("object scoretext Text ScoreManager\nobject lobbymgr -fpslobbymanager\nobject lobbymgr2 -lobbymanager\nrun 0.02");
 		Assert.Equal(700, ScoreManager.score);
 		Assert.Equal(1, Lines("ad Init"));
 	}
@@ -84,7 +84,7 @@ public class LobbyTests : GameTest
 		Assert.Equal("s10", Engine.Scene);
 		Assert.Equal(1, Lines("ad ShowInterstitialAd"));
 		Assert.Null(Obj("lobbymgr"));
-		Play("prefs adoff 1\nobject gamemgr gamemanager\nrun 0.01\nclick gamemgr gamemanager.s999go\nrun 0.01");
+		Play("prefs adoff 1\nobject shop\nobject gamemgr gamemanager\nrun 0.01\nclick gamemgr gamemanager.s999go\nrun 0.01");
 		Assert.Equal("s999", Engine.Scene);
 		Assert.Equal(1, Lines("ad ShowInterstitialAd"));
 		Assert.Equal(1, Lines("ad LoadInterstitialAd"));

@@ -80,7 +80,7 @@ public class StageATests : GameTest
 		foreach (string o in "menu2 restart lobby chun ochun mann scoretext2".Split(' ')) Assert.False(Shown(o));
 		foreach (var (button, scene) in new[] { ("restart", "s0"), ("lobby", "s0lobby"), ("s1go", "s1") })
 		{
-			Play("object intro s0exp\nclick intro s0exp." + button + "\nrun 0.01");
+			Play("object intro -s0exp\nclick intro s0exp." + button + "\nrun 0.01");
 			Assert.Equal(scene, Engine.Scene);
 		}
 	}
