@@ -6,9 +6,6 @@ public class AnimalTests : GameTest
 	const string Animals = "bear25 bear26 boar28 boar27 fox7 fox8 doe18 doe17 moose20 moose19 rabbit1 rabbit2 skunk5 skunk6 raccoon11 raccoon12 stag15 stag16 wolf9 wolf10 sheep21 sheep22 chicken3 chicken4 duck1 duck2 cow23 cow24 horse13 horse14 girl ssb";
 	static readonly int[] Cases = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 17, 19, 20, 21, 22, 23, 24, 25, 26, 27, 28 };
 
-	void Path(string name, string nodes) =>
-		Play("object " + name + " iTweenPath\nset " + name + " iTweenPath.pathName " + name + "\nset " + name + " iTweenPath.nodes " + nodes);
-
 	// The animal game's scene: panels, the animals, the walkers, the banners, the camera manager
 	// and the three paths, with the targets tagged case1 .. case28 and both goals.
 	void Scene()
@@ -20,9 +17,9 @@ public class AnimalTests : GameTest
 		foreach (string a in Animals.Split(' ')) Play("object " + a + " Animator");
 		for (int i = 1; i <= 56; i++) Play("object q" + i + " Animator");
 		for (int i = 1; i <= 5; i++) Play("object q00" + i + " Animator");
-		Path("path1", "0,0,10 10,0,10");
-		Path("path2", "0,0,20 20,0,20");
-		Path("path3", "0,0,30 30,0,30");
+		TweenPath("path1", "0,0,10 10,0,10");
+		TweenPath("path2", "0,0,20 20,0,20");
+		TweenPath("path3", "0,0,30 30,0,30");
 		Play("object cammgr -s999endcam\nobject catcher AudioSource s999objchk\nset catcher s999objchk.acs acs\nset catcher s999objchk.f1 f1");
 		foreach (int c in Cases) Play("object target" + c + " tag=case" + c);
 		Play("object goalA tag=goal\nobject goalB tag=goal2\nrun 0.1");

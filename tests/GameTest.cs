@@ -38,6 +38,10 @@ public abstract class GameTest : IDisposable
 		foreach (string name in names.Split(' ', StringSplitOptions.RemoveEmptyEntries)) player.Execute("object " + name);
 	}
 
+	// An iTweenPath of that name through the nodes ("X,Y,Z X,Y,Z ...").
+	protected void TweenPath(string name, string nodes) =>
+		Play("object " + name + " iTweenPath\nset " + name + " iTweenPath.pathName " + name + "\nset " + name + " iTweenPath.nodes " + nodes);
+
 	// The game starts again on the same device: statics stay, PlayerPrefs are read back.
 	protected void Restart() => Engine.Reset(prefs);
 

@@ -96,7 +96,7 @@ public class ShootingTests : GameTest
 		Objects("bullet cppoint smbbody pistolgun destination tank1 turret1 smb");
 		Obj("destination").transform.position = new Vector3(0, 0, 40);
 		Obj("cppoint").transform.position = new Vector3(-16, 5, 0);
-		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,0,10 0,0,30");
+		TweenPath("path1", "0,0,10 0,0,30");
 		Play("object buttons s25btncon\nobject gun -s25stickmove\nobject intro s25startmove\nobject range AudioSource BoxCollider s25objchk\nset range s25objchk.acs acs\nobject goal tag=goal");
 		Play("run 0.6");
 		Assert.True(Shown("b1"));
@@ -140,8 +140,8 @@ public class ShootingTests : GameTest
 	{
 		Play("prefs score 5000\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject regame Text\nobject MainCamera\nobject bullet Rigidbody\nobject beagle Animator");
 		Objects(RocketPanel + " " + objects);
-		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,10,0 0,9,-10");
-		Play("object path2 iTweenPath\nset path2 iTweenPath.pathName path2\nset path2 iTweenPath.nodes 0,10,0 10,10,0");
+		TweenPath("path1", "0,10,0 0,9,-10");
+		TweenPath("path2", "0,10,0 10,10,0");
 		Obj("destination").transform.position = new Vector3(0, 0, 60);
 		Play("object bulletshape AudioSource " + script + "\nset bulletshape " + script + ".shot shot\nset bulletshape " + script + ".acs acs\nset bulletshape " + script + ".explosion boom");
 	}

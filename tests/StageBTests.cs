@@ -175,7 +175,7 @@ public class StageBTests : GameTest
 	public void S18_intro_cars_follow_path1_and_the_mill_turns()
 	{
 		Objects("blacksuv blackpolice car1 car2 bsw1 bsw2 bpw1 bpw2 spw spw2 spwhead spw2head item2 mm1a0 mm1a1 mm1a2 mm2a0 mm3a0 mm4a0 mm4a1 g1a0 g1a1 g1a2 sew m3a0 m4a0 m4a1 MainCamera");
-		Play("object path iTweenPath\nset path iTweenPath.pathName path1\nset path iTweenPath.nodes 0,0,10 10,0,10 10,0,30");
+		TweenPath("path1", "0,0,10 10,0,10 10,0,30");
 		Play("object intro s18startcam s18startmove s18startmill\nrun 4");
 		Vector3 suv = Pos("blacksuv");
 		Assert.Equal(10, suv.x, 3);
@@ -250,8 +250,8 @@ public class StageBTests : GameTest
 	{
 		S19Stage();
 		Objects("p1 p3 p4 p5 p6 p7 p9 p11 a0 fxgreen people1 ac0 ac1 ac2 ac3 ac4 ac5 ac6 ac7 ac8 ac9 ac10");
-		Play("object path1 iTweenPath\nset path1 iTweenPath.pathName path1\nset path1 iTweenPath.nodes 0,10,0 10,10,0");
-		Play("object path2 iTweenPath\nset path2 iTweenPath.pathName path2\nset path2 iTweenPath.nodes 0,20,0 0,6,-8");
+		TweenPath("path1", "0,10,0 10,10,0");
+		TweenPath("path2", "0,20,0 0,6,-8");
 		Play("object p2 Rigidbody Animator\nobject gamemanager -s19twist\nobject gmachk s19gmachk\nobject intro s19startcam s19startmove\nobject cheer tag=hint2");
 		Play("run 5.01");
 		Assert.Equal("Running_Jump", Obj("p2").GetComponent<Animator>().state);
@@ -274,17 +274,14 @@ public class StageBTests : GameTest
 		Near(new Vector3(320, 0, 0), Turn("ac5"));
 	}
 
-	void Path(string name, string nodes) =>
-		Play("object " + name + " iTweenPath\nset " + name + " iTweenPath.pathName " + name + "\nset " + name + " iTweenPath.nodes " + nodes);
-
 	[Fact]
 	public void S20_play_cars_pull_in_and_leave_the_kart_goes_at_7_and_the_goal_opens_stage_10()
 	{
 		Panels(0);
 		Play("prefs stageopen 9");
 		Objects("car10 car11 car12 car13 car14 car15 car16 car17 car18 car19 ft1 ft2 fs1 fs2 ffx3 ffx4 ffx5 spot car20 fighterjet MainCamera ffx1 ffx2");
-		Path("path2", "0,10,0 0,6,-8");
-		Path("jetpath", "0,50,0 100,50,0");
+		TweenPath("path2", "0,10,0 0,6,-8");
+		TweenPath("jetpath", "0,50,0 100,50,0");
 		Play("object car00 tag=goal -s20endmove -s20kartgo\nobject chute AudioSource s20objchk\nset chute s20objchk.acs acs");
 		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9");
 		Play("run 0.5");
@@ -316,7 +313,7 @@ public class StageBTests : GameTest
 	[Fact]
 	public void S20_intro_camera_follows_path1_and_the_bike_and_cars_drive_off()
 	{
-		Path("path1", "130,20,57 0,6,-8");
+		TweenPath("path1", "130,20,57 0,6,-8");
 		Objects("motorbike scar01 scar02 MainCamera");
 		Play("object intro s20startcam s20startmove\nrun 6.01");
 		Assert.Equal(new Vector3(130, 6, 57), Pos("MainCamera"));
@@ -335,8 +332,8 @@ public class StageBTests : GameTest
 		Panels(0);
 		for (int i = 1; i <= 13; i++) Play("object a" + i + " at=0,-5,0");
 		Objects(S21Parts + " pts cman leg1 leg2 camboy MainCamera ptc");
-		Path("path1", "0,5,0 4,0,0");
-		Path("path2", "0,10,-20 0,6,-8");
+		TweenPath("path1", "0,5,0 4,0,0");
+		TweenPath("path2", "0,10,-20 0,6,-8");
 		Play("object broadcam -s21endmove\nobject scw -s21scwjump\nobject cammgr -s21endcam\nobject colpad AudioSource s21colpad\nobject goal tag=goal");
 		Play("object chute AudioSource s21objchk\nset chute s21objchk.acs acs");
 		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9 case10 case11 case12");
@@ -465,7 +462,7 @@ public class StageBTests : GameTest
 		Panels(0);
 		Objects("MainCamera c1 c2 c3 c3m1 c4 c4m1 c4m2 c4m3 c4m4 c5 c5m1 c5m2 c6 c6m1 c6m2 c6m3 c7 c7m1 c7m2 c7m3 c8 c8m1 c8m2 c10");
 		Objects("goalman goalmanm1 goalmanm2 goalmanm3 rhand milkpaticle g0 g1 g2 g3 gt gtr g1m1 g1m2 g2m1 g2m2 g3m1 g3m2 g0m1 g0m2");
-		Path("path1", "0,0,10 10,0,10");
+		TweenPath("path1", "0,0,10 10,0,10");
 		Play("object goalwine Rigidbody\nobject c9 Animator\nobject gamemanager -s26endmove\nobject goal tag=goal\nobject drop tag=case0");
 		Play("object chute AudioSource s26objchk\nset chute s26objchk.acs acs\nset chute s26objchk.s13end end");
 		Prizes("case1 case2 case3 case4 case5 case6 case7 case8 case9 case10");
