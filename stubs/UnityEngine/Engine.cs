@@ -18,7 +18,7 @@ namespace UnityEngine
 		internal const BindingFlags AnyInstance = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Coroutine> routines = new List<Coroutine>();
-		internal static readonly List<(Object what, double when)> doomed = new List<(Object, double)>();
+		internal static readonly List<Object> doomed = new List<Object>();
 		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 		internal static double time;
 		internal static int frame;
@@ -58,7 +58,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour m in Behaviours())
 				if (m.started && m.enabled && Live(m)) Call(m, "Update");
 			foreach (Coroutine c in routines.ToArray())
-				if (!c.done && frame >= c.resumeFrame && time + 1e-5 >= c.until && (c.waitingOn == null || c.waitingOn.done)) Step(c);
+				if (!c.done && frame >= c.resumeFrame && time + 1e-5 >= c.until) Step(c);
 			foreach (MonoBehaviour m in Behaviours())
 				if (m.started && m.enabled && Live(m)) Call(m, "OnGUI");
 			Input.EndFrame();
@@ -81,11 +81,15 @@ namespace UnityEngine
 			if (scene != "") Write("scene " + scene);
 		}
 
-		// Destroys what is due: at the end of a frame, and after a host's contact or click.
+		// Destroys what is doomed: at the end of a frame, and after a host's contact or click.
 		public static void Flush()
 		{
-			foreach (var d in doomed.ToArray())
-				if (d.when <= time + 1e-5) { doomed.Remove(d); DestroyNow(d.what); }
+			while (doomed.Count > 0)
+			{
+				Object o = doomed[0];
+				doomed.RemoveAt(0);
+				DestroyNow(o);
+			}
 		}
 
 		static void DestroyNow(Object o)
@@ -163,7 +167,6 @@ namespace UnityEngine
 			object y = c.body.Current;
 			c.resumeFrame = frame + 1;
 			c.until = y is WaitForSeconds w ? time + w.seconds : 0;
-			c.waitingOn = y as Coroutine;
 		}
 
 		internal static void End(Predicate<Coroutine> which)

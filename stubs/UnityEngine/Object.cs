@@ -28,9 +28,8 @@ namespace UnityEngine
 		public override int GetHashCode() => base.GetHashCode();
 		public override string ToString() => name;
 
-		// Destroyed at the end of the frame, or that many seconds later.
-		public static void Destroy(Object o) => Destroy(o, 0);
-		public static void Destroy(Object o, float t) { if (o != null) Engine.doomed.Add((o, Engine.time + t)); }
+		// Destroyed at the end of the frame.
+		public static void Destroy(Object o) { if (o != null) Engine.doomed.Add(o); }
 	}
 
 	public sealed class GameObject : Object
@@ -39,9 +38,6 @@ namespace UnityEngine
 		bool active = true;
 		public string tag = "Untagged";
 		public Transform transform { get; }
-		public GameObject gameObject => this;
-
-		public GameObject(string name) : this(name, true) { }
 
 		internal GameObject(string name, bool active)
 		{
@@ -52,7 +48,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool activeSelf => active;
 		public bool activeInHierarchy => active && !destroyed && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
 
 		public void SetActive(bool value)
@@ -137,22 +132,19 @@ namespace UnityEngine
 		public void LookAt(Transform target) => LookAt(target.position);
 	}
 
-	public class YieldInstruction { }
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour owner;
 		internal IEnumerator body;
 		internal string methodName;
 		internal double until;
 		internal int resumeFrame;
-		internal Coroutine waitingOn;
 		internal bool done;
 	}
 

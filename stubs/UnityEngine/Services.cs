@@ -10,7 +10,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime => Engine.FrameTime;
-		public static float time => (float)Engine.time;
 	}
 
 	public enum KeyCode { Escape }
@@ -47,7 +46,6 @@ namespace UnityEngine
 		}
 
 		public static bool GetKey(KeyCode key) => down.Contains(Name(key.ToString()));
-		public static bool GetKeyDown(KeyCode key) => GetKey(key);
 		public static bool GetKeyDown(string key) => down.Contains(Name(key));
 		public static bool GetMouseButtonDown(int button) => mouse.Contains(button);
 		public static float GetAxis(string axis) => axes.TryGetValue(axis, out float v) ? v : 0;
