@@ -159,9 +159,8 @@ public class Player
 			Type type = TypeNamed(what.Substring(0, dot));
 			string name = what.Substring(dot + 1);
 			const BindingFlags statics = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
-			object value = type.GetField(name, statics)?.GetValue(null) ?? type.GetProperty(name, statics)?.GetValue(null)
-				?? (type.GetField(name, statics) == null ? throw new ArgumentException(type.Name + " has no static field " + name) : "null");
-			Engine.Write(what + " = " + value);
+			MemberInfo m = (MemberInfo)type.GetField(name, statics) ?? type.GetProperty(name, statics) ?? throw new ArgumentException(type.Name + " has no static field " + name);
+			Engine.Write(what + " = " + ((m is FieldInfo f ? f.GetValue(null) : ((PropertyInfo)m).GetValue(null)) ?? "null"));
 			return;
 		}
 		GameObject o = Find(what);
