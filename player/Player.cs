@@ -55,7 +55,7 @@ public class Player
 				default: throw new ArgumentException("unknown command " + w[0]);
 			}
 		}
-		catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is InvalidCastException)
+		catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException || e is InvalidCastException || e is OverflowException)
 		{
 			Engine.Write("error: " + e.Message + " (in: " + line.Trim() + ")");
 		}

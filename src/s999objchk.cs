@@ -13,7 +13,7 @@ public class s999objchk : MonoBehaviour
 {
     /// <summary>
     /// These are static, so every script reads the same values and they outlive a scene reload;
-    /// Start zeroes most of them again. OC counts overall progress and drives the banners and the
+    /// Start zeroes them again. OC counts overall progress and drives the banners and the
     /// ending. C1 to C14 count hits per animal pair and drive the group releases. C15 and C16
     /// become 1 once "goal" and "goal2" are reached, and the rabbits stop moving from then on.
     /// </summary>
@@ -104,7 +104,7 @@ public class s999objchk : MonoBehaviour
         q56.SetActive(false); q001.SetActive(false); q002.SetActive(false); q003.SetActive(false); q004.SetActive(false); q005.SetActive(false);
         // The counters are static and keep their values from the last play, so they are zeroed
         // before the polling coroutines start reading them.
-        OC = 0; C1 = 0; C2 = 0; C3 = 0; C4 = 0; C5 = 0; C6 = 0; C7 = 0; C8 = 0; C10 = 0; C11 = 0; C12 = 0; C13 = 0; C14 = 0;
+        OC = 0; C1 = 0; C2 = 0; C3 = 0; C4 = 0; C5 = 0; C6 = 0; C7 = 0; C8 = 0; C10 = 0; C11 = 0; C12 = 0; C13 = 0; C14 = 0; C15 = 0; C16 = 0;
         // The banners stay hidden until occount, iccount or endmove turns them on.
         eb.SetActive(false); nb.SetActive(false); ic.SetActive(false); ac.SetActive(false);
      

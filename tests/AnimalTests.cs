@@ -10,8 +10,6 @@ public class AnimalTests : GameTest
 	// and the three paths, with the targets tagged case1 .. case28 and both goals.
 	void Scene()
 	{
-		// A new start of the game: Start leaves the goal flags as an earlier play set them.
-		s999objchk.C15 = s999objchk.C16 = 0;
 		Panels(0);
 		Objects("ssba1 ssba2 ssba3 MainCamera newworld unity");
 		foreach (string a in Animals.Split(' ')) Play("object " + a + " Animator");
@@ -62,8 +60,11 @@ public class AnimalTests : GameTest
 	}
 
 	[Fact]
-	public void A3_rabbits_start_at_22_and_the_all_clear_comes_at_27()
+	public void A3_rabbits_start_at_22_and_the_all_clear_comes_at_27_in_a_later_play_too()
 	{
+		// A first play reaches both goals, then the scene is loaded again in the same start.
+		Scene();
+		Play("enter catcher goalA\nenter catcher goalB\nscene s999");
 		Scene();
 		for (int i = 0; i < 22; i++) Hit(Cases[i]);
 		Play("run 1");

@@ -28,12 +28,13 @@ public class PlayerTests : GameTest
 	[Fact]
 	public void A_command_it_cannot_carry_out_is_one_line_and_the_run_goes_on()
 	{
-		Play("object a nosuchscript\nshow nobody\nobject b\nset b Text.text x\nshow b");
+		Play("object a nosuchscript\nshow nobody\nobject b\nset b Text.text x\nmouse 99999999999\nshow b");
 		string[] lines = Output.TrimEnd().Split('\n');
-		Assert.Equal(4, lines.Length);
+		Assert.Equal(5, lines.Length);
 		Assert.StartsWith("error: no component type nosuchscript", lines[0]);
 		Assert.StartsWith("error: no object named nobody", lines[1]);
 		Assert.StartsWith("error: b has no Text", lines[2]);
-		Assert.StartsWith("b | active", lines[3]);
+		Assert.StartsWith("error: ", lines[3]);
+		Assert.StartsWith("b | active", lines[4]);
 	}
 }

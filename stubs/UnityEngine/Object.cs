@@ -157,7 +157,7 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName)
 		{
 			var m = GetType().GetMethod(methodName, Engine.AnyInstance, null, Type.EmptyTypes, null);
-			if (m == null) { Engine.Write("Coroutine '" + methodName + "' couldn't be started!"); return null; }
+			if (m == null) { Engine.Write("coroutine " + methodName + " not started: no such method"); return null; }
 			return StartCoroutine((IEnumerator)m.Invoke(this, null), methodName);
 		}
 
@@ -165,7 +165,7 @@ namespace UnityEngine
 		{
 			if (!gameObject.activeInHierarchy)
 			{
-				Engine.Write("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
+				Engine.Write("coroutine not started: " + name + " is inactive");
 				return null;
 			}
 			var c = new Coroutine { owner = this, body = routine, methodName = methodName };
