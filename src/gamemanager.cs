@@ -307,9 +307,9 @@ public class gamemanager : MonoBehaviour
 
         while (count < 10000)
         {
+            yield return new WaitForSeconds(1f);
             if (ScoreManager.score < 2000)
             {
-                yield return new WaitForSeconds(1f);
                 ScoreManager.score += 10;
             }
             count++;

@@ -28,7 +28,7 @@ public class joystickcon : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
             float tiltAroundY = Input.GetAxis("Horizontal") * tiltAngle;
             float tiltAroundX = Input.GetAxis("Vertical") * tiltAngle;
             Quaternion target = Quaternion.Euler(0, -175, 0);
-            joystick.transform.rotation = Quaternion.Slerp(transform.rotation, target, Time.deltaTime * smooth);
+            joystick.transform.rotation = Quaternion.Slerp(joystick.transform.rotation, target, Time.deltaTime * smooth);
 
         }
 

@@ -26,7 +26,7 @@ public class move : MonoBehaviour {
 			yield return new WaitForSeconds (0f);
 			Debug.Log ("randomDestination");
 			
-			if (agent.destination == goal.position) { 
+			if (!agent.pathPending && agent.remainingDistance <= agent.stoppingDistance) { 
 				GetComponent<Animation> ().Play ("HUMAN_IDLE");
 				// The int overload of Range excludes its upper bound, so i is 0 to 3 and
 				// destinations needs at least four entries.

@@ -29,9 +29,7 @@ public class s999joystickcon : MonoBehaviour,IPointerDownHandler,IPointerUpHandl
 			float tiltAroundX = Input.GetAxis ("Vertical") * tiltAngle;
 			Quaternion target3 = Quaternion.Euler (0, -175.0f, 0);
 
-			// Slerp starts from this control's own rotation, not the joystick's, so each frame
-			// eases the joystick by a fraction of deltaTime*smooth from a fixed start.
-			joystick.transform.rotation = Quaternion.Slerp (transform.rotation, target3, Time.deltaTime * smooth);
+			joystick.transform.rotation = Quaternion.Slerp (joystick.transform.rotation, target3, Time.deltaTime * smooth);
 		}
 
 

@@ -14,11 +14,11 @@ public class subcam : MonoBehaviour
     }
 
     /// <summary>
-    /// Each call starts its own coroutine; an earlier one still running can hide the view before
-    /// the later 2.8 seconds are up.
+    /// Each call restarts the coroutine, so the view stays 2.8 seconds after the latest call.
     /// </summary>
     public void secondcamcon()
     {
+        StopAllCoroutines();
         StartCoroutine(subcamcon());
     }
     IEnumerator subcamcon()

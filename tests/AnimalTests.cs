@@ -131,6 +131,7 @@ public class AnimalTests : GameTest
 	{
 		Play("object move at=5,0,0\nobject joystickballaxis\nobject stick s999joystickcon\nrun 0.01\npress stick\nrun 1\nrelease stick\nrun 1");
 		Assert.Equal(7, Pos("move").x, 2);
+		Near(new Vector3(0, 185, 0), Turn("joystickballaxis"));
 		Play("press stick\nrun 5");
 		Assert.InRange(Pos("move").x, 11.5f, 11.53f);
 	}

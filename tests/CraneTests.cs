@@ -8,6 +8,7 @@ public class CraneTests : GameTest
 	{
 		Play("object move at=-3.6,3.6,-2.33\nobject joystickballaxis\nobject rightbtn joystickcon\nrun 0.01\npress rightbtn\nrun 2\nrelease rightbtn\nrun 1");
 		Assert.Equal(-0.6f, Pos("move").x, 2);
+		Near(new Vector3(0, 185, 0), Turn("joystickballaxis"));
 		Play("press rightbtn\nrun 5");
 		Assert.InRange(Pos("move").x, 3.5f, 3.52f);
 	}

@@ -116,7 +116,7 @@ public class LobbyTests : GameTest
 	}
 
 	[Fact]
-	public void L7_coins_drip_10_a_second_below_2000_and_stop_there_for_good()
+	public void L7_coins_drip_10_a_second_below_2000_stop_there_and_resume_below_it()
 	{
 		Play("prefs score 1975\nprefs stm 1\nobject scoretext Text ScoreManager");
 		Objects("shop menu2 restart lobby pointshop chun ochun mann scoretext2");
@@ -124,9 +124,11 @@ public class LobbyTests : GameTest
 		Assert.Equal(1985, ScoreManager.score);
 		Play("run 2");
 		Assert.Equal(2005, ScoreManager.score);
+		Play("run 3");
+		Assert.Equal(2005, ScoreManager.score);
 		ScoreManager.score = 100;
 		Play("run 3");
-		Assert.Equal(100, ScoreManager.score);
+		Assert.Equal(130, ScoreManager.score);
 	}
 
 	[Fact]

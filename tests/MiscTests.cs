@@ -98,11 +98,15 @@ public class MiscTests : GameTest
 	}
 
 	[Fact]
-	public void M7_walker_picks_its_destinations_among_four()
+	public void M7_walker_picks_its_destinations_among_four_on_reaching_its_goal()
 	{
 		Play("object a at=1,0,0\nobject b at=2,0,0\nobject c at=3,0,0\nobject d at=4,0,0\nobject start at=9,0,0");
 		Play("object walker NavMeshAgent Animation move\nset walker move.destinations a b c d\nset walker move.goal start\nrun 0.2");
-		Assert.Contains("destination = ", Output);
+		Assert.DoesNotContain("destination = ", Output);
+		Assert.Equal("HUMAN_WALK", Obj("walker").GetComponent<Animation>().state);
+		Obj("walker").transform.position = new Vector3(9, 0, 0);
+		Play("run 0.2");
+		Assert.Single(Output.Split('\n'), l => l.StartsWith("destination = "));
 		Vector3 to = Obj("walker").GetComponent<UnityEngine.AI.NavMeshAgent>().destination;
 		Assert.Contains(to.x, new[] { 1f, 2f, 3f, 4f });
 		Assert.Equal("HUMAN_IDLE", Obj("walker").GetComponent<Animation>().state);

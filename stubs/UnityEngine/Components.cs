@@ -74,6 +74,10 @@ namespace UnityEngine.AI
 	public class NavMeshAgent : Behaviour
 	{
 		public Vector3 destination;
+		public float stoppingDistance;
+		// No nav mesh here: a path is ready at once and runs straight; the host moves the object.
+		public bool pathPending => false;
+		public float remainingDistance => Vector3.Distance(transform.position, destination);
 	}
 }
 
