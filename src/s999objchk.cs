@@ -45,6 +45,7 @@ public class s999objchk : MonoBehaviour
     GameObject q1, q2, q3, q4, q5, q6, q7, q8, q9, q10, q11, q12, q13, q14, q15, q16, q17, q18, q19, q20, q21, q22, q23, q24, q25, q26, q27, q28, q29, q30, q31, q32, q33, q34, q35, q36, q37, q38, q39, q40, q41, q42, q43, q44, q45, q46, q47, q48, q49, q50, q51, q52, q53, q54, q55, q56, q001, q002, q003, q004, q005;
 
     Vector3 op = new Vector3(4, 1, 17);
+    bool rabbitgo;
     Vector3 op2 = new Vector3(88.5f, -280, 596);
     Vector3 op3 = new Vector3(0, 202.28f, 0);
     // Start is called before the first frame update
@@ -934,10 +935,10 @@ public class s999objchk : MonoBehaviour
         count++;
     }
     /// <summary>
-    /// Polls OC once a second. At 27 it shows the all-clear banner and bonus, at 22 it starts the
-    /// rabbits, and at 60 or more it starts the ending parade. The 27 and 22 checks need exact
-    /// values, so they fire only if a poll sees OC at exactly that number; a goal's +30 can take OC
-    /// straight past them.
+    /// Polls OC once a second. At 27 it shows the all-clear banner and bonus, from 22 it starts the
+    /// rabbits once, and at 60 or more it starts the ending parade. The 27 check needs the exact
+    /// value, so it fires only if a poll sees OC at exactly that number; a goal's +30 can take OC
+    /// straight past it, and past the rabbits' 22 to 26.
     /// </summary>
     IEnumerator occount()
     {
@@ -945,9 +946,8 @@ public class s999objchk : MonoBehaviour
         while (count < 10000)
         {
             yield return new WaitForSeconds(1);
-            // There are 26 target tags, "case1" to "case28" without 16 and 18. The rabbit step
-            // below turns 22 into 23, so 26 hits without goals leave OC at 27: 22 hits, +1, then 4
-            // more.
+            // There are 26 target tags, "case1" to "case28" without 16 and 18. The rabbit start
+            // below adds 1, so 26 hits without goals leave OC at 27.
             if (OC == 27)
             {
                 yield return new WaitForSeconds(1);
@@ -969,15 +969,15 @@ public class s999objchk : MonoBehaviour
                 // leaves.
                 yield return new WaitForSeconds(4.5f);
                 mysound.PlayOneShot(acs2, 0.1f);
-                // Setting OC to 28 moves it off 27 so the all-clear runs only once. Both goals
-                // then give 28 + 60 = 88, which passes the ending check.
-                OC = 28;
+                // Adding 1 moves OC off 27 so the all-clear runs only once, and keeps a goal's +30
+                // reached meanwhile. Both goals then give 28 + 60 = 88, which passes the ending check.
+                OC++;
             }
 
 
-            // The jump to 23 stops rabbitmove from being started again on the next poll. It also
-            // adds 1 toward the 27 the all-clear needs.
-            if (OC == 22) { StartCoroutine(rabbitmove()); OC = 23; }
+            // Two hits within a second can take OC past 22, so any hit count from 22 to 26 starts
+            // rabbitmove, once. The +1 adds toward the 27 the all-clear needs.
+            if (OC >= 22 && OC < 27 && !rabbitgo) { rabbitgo = true; StartCoroutine(rabbitmove()); OC++; }
 
             // A greater-than test is used here because the two goals' +30 steps rarely land on an
             // exact value. The ending needs both goals, as shown under the "goal" branch.

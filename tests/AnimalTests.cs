@@ -60,25 +60,29 @@ public class AnimalTests : GameTest
 	}
 
 	[Fact]
-	public void A3_rabbits_start_at_22_and_the_all_clear_comes_at_27_in_a_later_play_too()
+	public void A3_rabbits_start_from_22_and_the_all_clear_comes_at_27_in_a_later_play_too()
 	{
 		// A first play reaches both goals, then the scene is loaded again in the same start.
 		Scene();
 		Play("enter catcher goalA\nenter catcher goalB\nscene s999");
 		Scene();
-		for (int i = 0; i < 22; i++) Hit(Cases[i]);
+		for (int i = 0; i < 21; i++) Hit(Cases[i]);
 		Play("run 1");
-		Assert.Equal(23, s999objchk.OC);
+		Hit(Cases[21], Cases[22]);
+		Play("run 1");
+		Assert.Equal(24, s999objchk.OC);
 		Play("run 2.6");
 		Assert.Equal(-3, Pos("rabbit1").x, 3);
 		Assert.Equal(10, Pos("rabbit2").x, 3);
 		Assert.Equal("Rabbit_Run", Obj("rabbit1").GetComponent<Animator>().state);
-		for (int i = 22; i < 26; i++) Hit(Cases[i]);
-		Play("run 40");
+		for (int i = 23; i < 26; i++) Hit(Cases[i]);
+		// A goal reached while the all-clear runs keeps its +30.
+		Play("run 3\nenter catcher goalA\nrun 40");
 		Assert.Equal(1, Lines("sound acs"));
 		Assert.Equal(26000 + 3000, ScoreManager.score);
-		Assert.Equal(28, s999objchk.OC);
-		Assert.Equal(-2, Pos("rabbit1").x, 3);
+		Assert.Equal(27 + 30 + 1, s999objchk.OC);
+		Assert.Equal(-3, Pos("rabbit1").x, 3);
+		Assert.Equal(9, Pos("rabbit2").x, 3);
 	}
 
 	[Fact]
