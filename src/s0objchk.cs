@@ -442,9 +442,9 @@ public class s0objchk : MonoBehaviour //obj check
     }
 
     /// <summary>
-    /// Checks once a second for 300 s. All clear fires only when OC is exactly 11. The tutorial
-    /// adds 1 or 2 to OC by itself, so skipping past that value means the bonus never fires. OC
-    /// goes back to 0 so it pays out only once.
+    /// Checks once a second for 300 s. All clear fires once OC is 11 or more, since the tutorial
+    /// adds 1 or 2 to OC by itself and two catches can come within a second. OC goes back to 0 so
+    /// it pays out only once.
     /// </summary>
     IEnumerator occount()
     {
@@ -454,7 +454,7 @@ public class s0objchk : MonoBehaviour //obj check
         {
             yield return new WaitForSeconds(1f);
 
-            if (OC == 11)
+            if (OC >= 11)
             {
                 yield return new WaitForSeconds(1f);
                 mysound.PlayOneShot(acs);//allclear

@@ -144,7 +144,7 @@ public class s10objchk : MonoBehaviour {
 
 			// Fires once per 18 catches of tagged items; OC is reset first so the sweep cannot
 			// retrigger until another 18 accumulate.
-			if (OC == 18) {
+			if (OC >= 18) {
 				OC = 0;
 				yield return new WaitForSeconds (1f);
 				mysound.PlayOneShot (acs);

@@ -2,6 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
+// Runs after the other scripts' Start, so s10objchk finds items2 before it is hidden.
+[DefaultExecutionOrder(100)]
 public class s10startmove : MonoBehaviour {
 
 	private GameObject item2;

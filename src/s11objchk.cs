@@ -196,9 +196,9 @@ public class s11objchk : MonoBehaviour
         while(count <10000)
         {
             yield return new WaitForSeconds(1.0f);
-            // Fires at exactly 17 pickups; OC is zeroed first so the bonus cannot repeat on the
+            // Fires at 17 pickups or more; OC is zeroed first so the bonus cannot repeat on the
             // next tick.
-            if(OC == 17)
+            if(OC >= 17)
             {
                 OC = 0;
                 yield return new WaitForSeconds(1.0f);

@@ -176,8 +176,8 @@ public class s12objchk : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Checked once a second. When 19 items are caught, OC resets so the bonus is paid only once
-	/// per 19.
+	/// Checked once a second. When 19 or more items are caught, OC resets so the bonus is paid only
+	/// once per 19.
 	/// </summary>
 	IEnumerator occount()
 	{
@@ -186,8 +186,8 @@ public class s12objchk : MonoBehaviour {
 		{
 			yield return new WaitForSeconds (1);
 			
-			// An exact match: if OC passes 19 between checks, the bonus never fires.
-			if (OC == 19)
+			// At least 19, as two catches within a second can take OC past 19.
+			if (OC >= 19)
 			{
 				OC = 0;
 				yield return new WaitForSeconds (1);

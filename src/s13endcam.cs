@@ -49,11 +49,12 @@ public class s13endcam : MonoBehaviour
                 
 	}
         /// <summary>
-        /// Waits 15s, past the last tween's end at 13s, before hiding people1.
+        /// Waits 15s, past the last tween's end at 13s, before hiding people1, unless s13startcam
+        /// had hidden it already, so Start found none.
         /// </summary>
         IEnumerator byeobj ()
     {
         yield return new WaitForSeconds(15f);
-                people1.SetActive(false);
+                if (people1 != null) people1.SetActive(false);
     }
 }

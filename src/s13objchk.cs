@@ -174,7 +174,7 @@ int count = 0;
 		{
 		yield return new WaitForSeconds(1f);
 
-		if (OC == 18)
+		if (OC >= 18)
 			{
 
 				OC = 0;

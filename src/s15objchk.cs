@@ -389,9 +389,9 @@ public class s15objchk : MonoBehaviour
 		int count = 0;	//루프카운트
 		while (count < 10000) {
 			yield return new WaitForSeconds(1f);
-		// Equality test: the bonus fires only when the count is exactly 18, and reset to 0 makes
-		// it fire once per full set.
-		if (OC == 18) { //옵젝갯수
+		// The bonus fires once the count is 18 or more, and reset to 0 makes it fire once per full
+		// set.
+		if (OC >= 18) { //옵젝갯수
 		OC = 0;
 		yield return new WaitForSeconds(1f);
 		mysound.PlayOneShot(acs);
@@ -562,12 +562,12 @@ public class s15objchk : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The tweens start 10 s and 11 s after the hit (1 s wait plus delays 9 s and 10 s); dropping
+	/// The tweens start 10 s and 12 s after the hit (1 s wait plus delays 9 s and 11 s); dropping
 	/// to y -30 once it has reached x 0 takes it off view.
 	/// </summary>
 	IEnumerator bustow() {
 		yield return new WaitForSeconds(1f);		
 		iTween.MoveTo(bbus,iTween.Hash("x",0f,"time",2f ,"delay",9f, "easeType",iTween.EaseType.linear));
-		iTween.MoveTo(bbus,iTween.Hash("y",-30f,"time",1f ,"delay",10f, "easeType",iTween.EaseType.linear));
+		iTween.MoveTo(bbus,iTween.Hash("y",-30f,"time",1f ,"delay",11f, "easeType",iTween.EaseType.linear));
 	}
 }

@@ -162,9 +162,10 @@ public class s17objchk : MonoBehaviour {
 		while (count < 10000) { 
 			yield return new WaitForSeconds (1.0f);
 			// All nine targets hit: reset OC first so the bonus cannot fire twice while this loop
-			// is waiting.
+			// is waiting, and switch the goal board on, as the check below then sees 0.
 			if(OC == 9){
 				OC = 0;
+				goal.GetComponent<s17board> ().enabled = true;
 				yield return new WaitForSeconds (1.0f);
 				mysound.PlayOneShot (acs);
 				yield return new WaitForSeconds (1.0f);

@@ -137,9 +137,9 @@ public class s18objchk : MonoBehaviour {
 		int count = 0;
 		while(count<10000){
 			yield return new WaitForSeconds (1.0f);
-			// Requires exactly 15, and OC is reset before any waits so the bonus cannot fire twice
+			// Requires 15 or more, and OC is reset before any waits so the bonus cannot fire twice
 			// for the same set.
-			if (OC == 15) {
+			if (OC >= 15) {
 				OC = 0;
 				yield return new WaitForSeconds (1.0f);
 				mysound.PlayOneShot (acs);

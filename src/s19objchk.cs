@@ -32,6 +32,7 @@ public class s19objchk : MonoBehaviour {
 	GameObject gma;
 	GameObject gfa;
 	GameObject gfa2;
+	bool swap;
 	GameObject st1;
 	GameObject aircraft;
 	GameObject airsmoke;
@@ -307,22 +308,22 @@ public class s19objchk : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Polls OC once a second. The checks must stay in this order, and each branch moves OC past
-	/// its own value so it runs only once.
+	/// Polls OC once a second. The checks must stay in this order. The swap runs once from 7 hits
+	/// on, as two hits within a second can take OC past 7; the all-clear moves OC past 10.
 	/// </summary>
 	IEnumerator occount()
 	{
 		int count = 0;
 		while (count < 10000) {
-			if (OC == 7) {
+			if (OC >= 7 && !swap) {
+				swap = true;
 				gfa.SetActive (false);
 				gfa2.SetActive (true);
 				iTween.MoveTo (gfa2,iTween.Hash ("x",-2,"time",4,"delay",0,"easeType",iTween.EaseType.easeOutQuad));
 				iTween.MoveTo (ball2,iTween.Hash ("x",20,"time",4,"delay",0,"easeType",iTween.EaseType.easeOutQuad));
 				iTween.RotateTo(gfa2,iTween.Hash("y",10,"time",0.2,"delay",4,"easeType",iTween.EaseType.easeInOutQuad));				
 				mysound.PlayOneShot (s7_2);		
-				// Moves OC from 7 to 8 so the swap does not repeat. It also counts toward the 10
-				// needed for the all-clear.
+				// Counts toward the 10 needed for the all-clear.
 				OC += 1;
 			}
 			if (OC == 10) {

@@ -143,8 +143,8 @@ public class s20objchk : MonoBehaviour {
 
   void OnTriggerEnter(Collider col){
 
-    // Each tag below is checked with its own if, so nothing stops one tag from being handled
-    // twice; every hit adds to OC again.
+    // Each tag below is checked with its own if. A car's tag is cleared at the end, so a car that
+    // comes back is not counted and paid again.
     if(col.gameObject.tag == "goal"){
       goal.GetComponent<s20endmove>().enabled = true;
       mysound.PlayOneShot (c10);
@@ -344,6 +344,7 @@ public class s20objchk : MonoBehaviour {
       pointmgr.PT++;
       mysound.PlayOneShot (f1);
     }
+    if (col.gameObject.tag.StartsWith ("case")) col.gameObject.tag = "Untagged";
   }
 
   /// <summary>
@@ -359,6 +360,7 @@ public class s20objchk : MonoBehaviour {
       // are delayed that long.
       if (OC == 9) {
         OC = 0;
+        goal.GetComponent<s20kartgo>().enabled = true;
         yield return new WaitForSeconds (1f);
         mysound.PlayOneShot (acs);
         yield return new WaitForSeconds (1f);
@@ -378,8 +380,8 @@ public class s20objchk : MonoBehaviour {
         yield return new WaitForSeconds (4.5f);
         mysound.PlayOneShot (acs2, 0.1f);
       }
-      // Runs after the reset above, so on the all-clear pass OC is 0 and this check does not
-      // re-enable the kart.
+      // Runs after the reset above, so on the all-clear pass OC is 0; the all-clear branch starts
+      // the kart itself.
       if (OC >= 7) {
         goal.GetComponent<s20kartgo>().enabled = true;
       }

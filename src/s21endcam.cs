@@ -19,7 +19,8 @@ public class s21endcam : MonoBehaviour
 		iTween.RotateTo (cam, iTween.Hash ("y", -60f, "time", 10f, "delay", 2, "easeType", iTween.EaseType.easeInOutQuad));
 		iTween.RotateTo (cam, iTween.Hash ("y", -90f, "time", 2f, "delay", 12, "easeType", iTween.EaseType.easeInOutQuad));
 		iTween.RotateTo (cam, iTween.Hash ("y", -130f, "time", 2f, "delay", 14, "easeType", iTween.EaseType.easeInOutQuad));	
-		iTween.RotateTo (cam, iTween.Hash ("x", 20f, "time", 3f, "delay", 15, "easeType", iTween.EaseType.easeInOutQuad));
+		// Names y too: it ends the y turn still running, and takes it on to -130.
+		iTween.RotateTo (cam, iTween.Hash ("x", 20f, "y", -130f, "time", 3f, "delay", 15, "easeType", iTween.EaseType.easeInOutQuad));
 		StartCoroutine (wave());
 	}
 	

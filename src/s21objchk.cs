@@ -292,7 +292,7 @@ public class s21objchk : MonoBehaviour {
 			yield return new WaitForSeconds (1);
 			// OC is reset at once so the bonus fires only once per 12 hits, even while the waits
 			// below run.
-			if (OC == 12) {
+			if (OC >= 12) {
 				OC = 0;
 				yield return new WaitForSeconds (1);
 				mysound.PlayOneShot (acs);

@@ -30,7 +30,7 @@ public class s21startcam : MonoBehaviour {
 	/// </summary>
 	IEnumerator wave()
 	{
-		yield return new WaitForSeconds (10);
+		yield return new WaitForSeconds (11);
 		iTween.RotateTo (cam, iTween.Hash ("x", 9, "time", 2f, "delay", 0f,  "easeType", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 	}
 

@@ -132,7 +132,7 @@ public class s23objchk : MonoBehaviour {
 			yield return new WaitForSeconds(1f);
 			// Resetting OC to 0 first keeps the all-clear bonus from firing again on the next
 			// poll.
-			if (OC == 12){
+			if (OC >= 12){
 				OC = 0;
 				yield return new WaitForSeconds(1f);
 				mysound.PlayOneShot(acs);

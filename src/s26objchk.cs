@@ -46,6 +46,7 @@ public class s26objchk : MonoBehaviour {
     private GameObject goalmanm3;
     private GameObject rhand;
     private GameObject milk;
+    bool wine;
     Vector3 sp1 = new Vector3(9f, -0.5f, 40f);
     Vector3 sp2 = new Vector3(38f, -0.5f, 55f);
     Vector3 op1 = new Vector3(-420f, 0f, 879f);
@@ -128,7 +129,7 @@ public class s26objchk : MonoBehaviour {
         ic.SetActive(false);
         ac.SetActive(false);
         StartCoroutine(occount());
-        StartCoroutine(iccount());
+        StartCoroutine("iccount");
     }
     public void dmbplay() {
         mysound.Stop();
@@ -269,7 +270,7 @@ public class s26objchk : MonoBehaviour {
     /// that.
     /// </summary>
     IEnumerator s13endbgm() {
-        StopCoroutine(iccount());
+        StopCoroutine("iccount");
         yield return new WaitForSeconds(10f);
         ub.SetActive(true);
         nb.SetActive(true);
@@ -310,8 +311,7 @@ public class s26objchk : MonoBehaviour {
         int count = 0;
         while (count < 10000) {
             yield return new WaitForSeconds(1f);
-            // Reached after ten hits. The OC == 8 branch below jumps the count to 9, so two more
-            // hits make 11. The count is reset to 0 so the bonus plays once.
+            // Reached after ten hits. The wine branch below adds 1, so ten hits make 11. The count is reset to 0 so the bonus plays once.
             if (OC == 11) {
                 OC = 0;
                 yield return new WaitForSeconds(1f);
@@ -329,15 +329,16 @@ public class s26objchk : MonoBehaviour {
                 yield return new WaitForSeconds(4.5f);
                 mysound.PlayOneShot(acs2, 0.1f);
             }
-            // After eight hits the goal figure takes the wine into its hand. OC is then set to 9
-            // so this branch does not repeat on the next check.
-            if (OC == 8) {
+            // From eight hits the goal figure takes the wine into its hand, once. OC then gains 1,
+            // keeping any hit made during the waits.
+            if (OC >= 8 && !wine) {
+                wine = true;
                 yield return new WaitForSeconds(2f);
                 iTween.RotateTo(goalmanm3, iTween.Hash("x", 180, "time", 1f, "delay", 0f, "easeType", iTween.EaseType.linear));
                 iTween.RotateTo(goalmanm3, iTween.Hash("x", -150, "time", 1f, "delay", 1.5f, "easeType", iTween.EaseType.linear));
                 iTween.RotateTo(goalmanm1, iTween.Hash("y", 180, "time", 1, "delay", 1f, "easeType", iTween.EaseType.easeInOutQuad));
                 yield return new WaitForSeconds(2f);
-                OC = 9;
+                OC++;
                 // Reparents the wine to the hand's parent so it follows the arm animations that
                 // come next.
                 goalwine.transform.parent = rhand.transform.parent;

@@ -90,7 +90,8 @@ public class StageATests : GameTest
 	{
 		Panels(1000);
 		Play("object pts\nobject signstop MeshRenderer\nobject MainCamera\nobject shb\nobject shb2 Animator\nobject s10 -s10ending");
-		Play("object goal tag=goal at=2,3,0 pingpongmove\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs\nset chute s10objchk.s4water water");
+		Objects("hbman hbman2 pbman pbman2");
+		Play("object intro s10startmove\nobject goal tag=goal at=2,3,0 pingpongmove\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs\nset chute s10objchk.s4water water");
 		Prizes("1f 2f 3f hint");
 		Play("run 4.5");
 		Assert.False(Shown("eb") || Shown("ac") || Shown("ub") || Shown("nb") || Shown("pts"));
@@ -204,7 +205,7 @@ public class StageATests : GameTest
 		Play("enter chute prize_hint");
 		Assert.True(Shown("blackbull"));
 		Assert.True(Obj("goal").GetComponent<s12cowmove>().enabled);
-		int paid = CatchAll("chute", 18, ("3f", 2000), ("2f", 1500), ("1f", 1000));
+		int paid = CatchAll("chute", 19, ("3f", 2000), ("2f", 1500), ("1f", 1000));
 		Play("run 8.1");
 		Assert.Equal(paid + 3000, ScoreManager.score);
 		Assert.Equal(1, Lines("sound acs"));
@@ -266,6 +267,8 @@ public class StageATests : GameTest
 		Play("run 7.1");
 		Assert.Equal(new Vector3(19, 12.6f, -52.4f), Pos("MainCamera"));
 		Near(new Vector3(21.7f, 300, 4), Turn("MainCamera"));
+		Play("run 2");
+		Assert.DoesNotContain("Exception", Output);
 	}
 
 	[Fact]
@@ -283,7 +286,7 @@ public class StageATests : GameTest
 	}
 
 	[Fact]
-	public void The_all_clear_pays_once_at_its_exact_count_and_never_past_it()
+	public void The_all_clear_pays_once_per_full_count_even_when_catches_pass_it()
 	{
 		Panels(0);
 		Play("object pts\nobject signstop MeshRenderer\nobject s10 -s10ending\nobject goal tag=goal\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs");
@@ -291,8 +294,7 @@ public class StageATests : GameTest
 		Play("run 0.5");
 		int paid = CatchAll("chute", 19, ("1f", 1000));
 		Play("run 12");
-		Assert.Equal(paid, ScoreManager.score);
-		Assert.False(Shown("ac"));
+		Assert.Equal(paid + 3000, ScoreManager.score);
 		Play("scene s10");
 		Panels(0);
 		Play("object pts\nobject signstop MeshRenderer\nobject s10 -s10ending\nobject goal tag=goal\nobject chute AudioSource s10objchk\nset chute s10objchk.acs acs");
@@ -302,7 +304,7 @@ public class StageATests : GameTest
 		Play("run 12");
 		paid += CatchAll("chute", 17, ("1f", 1000));
 		Play("run 12");
-		Assert.Equal(1, Lines("sound acs"));
+		Assert.Equal(2, Lines("sound acs"));
 		Assert.Equal(paid + 3000, ScoreManager.score);
 	}
 }

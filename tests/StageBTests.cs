@@ -38,9 +38,8 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(0, 0, 0), Pos("goal"));
 		Assert.Equal(paid + 3000, ScoreManager.score);
 		Assert.Equal(1, Lines("sound acs"));
-		Play("run 5.2");
-		Assert.Equal(-30, Pos("bbus").y, 3);
-		Assert.InRange(Pos("bbus").x, -5.1f, -4.9f);
+		Play("run 6.2");
+		Near(new Vector3(0, -30, 0), Pos("bbus"));
 		Play("enter chute goal\nrun 0.01");
 		Assert.True(Shown("sign23") && Shown("sign0") && Shown("rsm1") && Shown("eb") && Shown("man7"));
 		Assert.False(Shown("vpt") || Shown("rsm0") || Shown("bbus"));
@@ -90,11 +89,15 @@ public class StageBTests : GameTest
 	[Fact]
 	public void S17_play_cars_drive_off_the_board_rides_at_7_clears_at_9_and_the_goal_opens_stage_6()
 	{
-		Panels(0);
-		Objects("green blackground car1 car2 car3 car5 myboss bgirl1 bgirl2 bp1 bp2 MainCamera");
-		Play("object cammgr -s17endcam\nobject goal tag=goal AudioSource -s17board\nobject chute AudioSource s17objchk\nset chute s17objchk.acs acs\nset goal s17board.landing land");
-		Prizes("1f 2f 3f");
-		Play("run 0.5");
+		void Stage()
+		{
+			Panels(0);
+			Objects("green blackground car1 car2 car3 car5 myboss bgirl1 bgirl2 bp1 bp2 MainCamera");
+			Play("object cammgr -s17endcam\nobject goal tag=goal AudioSource -s17board\nobject chute AudioSource s17objchk\nset chute s17objchk.acs acs\nset goal s17board.landing land");
+			Prizes("1f 2f 3f");
+			Play("run 0.5");
+		}
+		Stage();
 		int paid = CatchAll("chute", 7, ("1f", 1000), ("2f", 1000), ("3f", 1000));
 		Play("run 0.5");
 		Assert.False(Obj("goal").GetComponent<s17board>().enabled);
@@ -119,6 +122,14 @@ public class StageBTests : GameTest
 		Play("run 14");
 		Assert.False(Shown("myboss"));
 		Assert.Equal(new Vector3(-200, 0, 0), Pos("car5"));
+		// A later play whose last three hits come within one second still gets the board.
+		Play("scene s17");
+		Stage();
+		CatchAll("chute", 6, ("1f", 1000));
+		Play("run 1");
+		CatchAll("chute", 3, ("1f", 1000));
+		Play("run 1");
+		Assert.True(Obj("goal").GetComponent<s17board>().enabled);
 	}
 
 	[Fact]
@@ -223,11 +234,14 @@ public class StageBTests : GameTest
 		Play("run 0.5");
 		Assert.False(Shown("gfa2") || Shown("airsmoke"));
 		int paid = 0;
-		for (int i = 2; i <= 8; i++) paid += CatchAll("s19objectchk", 1, ("case" + i, 1000));
+		for (int i = 2; i <= 7; i++) paid += CatchAll("s19objectchk", 1, ("case" + i, 1000));
+		Play("run 1");
+		Assert.False(Shown("gfa2"));
+		paid += CatchAll("s19objectchk", 1, ("case8", 1000)) + CatchAll("s19objectchk", 1, ("case9", 1000));
 		Play("run 1");
 		Assert.True(Shown("gfa2"));
 		Assert.False(Shown("gfa"));
-		paid += CatchAll("s19objectchk", 1, ("case9", 1000)) + CatchAll("s19objectchk", 1, ("case10", 1000));
+		paid += CatchAll("s19objectchk", 1, ("case10", 1000));
 		Play("run 8");
 		Assert.Equal(paid + 3000, ScoreManager.score);
 		Assert.Equal(1, Lines("sound acs"));
@@ -289,6 +303,7 @@ public class StageBTests : GameTest
 		for (int i = 1; i <= 7; i++) paid += CatchAll("chute", 1, ("case" + i, 1000));
 		Play("run 1");
 		Assert.True(Obj("car00").GetComponent<s20kartgo>().enabled);
+		Play("enter chute prize_case1");
 		paid += CatchAll("chute", 1, ("case8", 1000)) + CatchAll("chute", 1, ("case9", 1000));
 		Play("run 4");
 		Assert.Equal(new Vector3(9, -0.5f, 40), Pos("car11"));
@@ -361,7 +376,7 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(4, 0, 0), Pos("scw"));
 		Play("run 10");
 		Assert.Equal(new Vector3(0, 6, -8), Pos("MainCamera"));
-		Assert.Equal(250, Turn("MainCamera").y, 1);
+		Assert.Equal(230, Turn("MainCamera").y, 1);
 	}
 
 	[Fact]
@@ -377,6 +392,7 @@ public class StageBTests : GameTest
 		Assert.Equal(new Vector3(0, 6.5f, -8), Pos("MainCamera"));
 		Assert.Equal(-35, Pos("ewt").y, 3);
 		Play("run 25");
+		Assert.Equal(5, Turn("MainCamera").y, 1);
 		Assert.False(Shown("ttr") || Shown("pts"));
 		Assert.Equal(new Vector3(0, 0, 800), Pos("ttr"));
 	}
@@ -469,10 +485,13 @@ public class StageBTests : GameTest
 		Obj("goalwine").GetComponent<Rigidbody>().useGravity = false;
 		Play("run 0.5");
 		int paid = 0;
-		for (int i = 1; i <= 8; i++) paid += CatchAll("chute", 1, ("case" + i, 1000));
-		Play("run 6.5");
+		for (int i = 1; i <= 7; i++) paid += CatchAll("chute", 1, ("case" + i, 1000));
+		Play("run 1");
+		paid += CatchAll("chute", 1, ("case8", 1000)) + CatchAll("chute", 1, ("case9", 1000));
+		Play("run 1");
+		paid += CatchAll("chute", 1, ("case10", 1000));
+		Play("run 5");
 		Near(new Vector3(0, 90, 0), Turn("goalmanm1"));
-		paid += CatchAll("chute", 1, ("case9", 1000)) + CatchAll("chute", 1, ("case10", 1000));
 		Assert.Equal("CowBull_Walk", Obj("c9").GetComponent<Animator>().state);
 		Play("run 15");
 		Assert.Equal(paid + 3000, ScoreManager.score);

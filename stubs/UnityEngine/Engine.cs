@@ -20,6 +20,7 @@ namespace UnityEngine
 		internal static readonly List<Coroutine> routines = new List<Coroutine>();
 		internal static readonly List<Object> doomed = new List<Object>();
 		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
+		static readonly Dictionary<Type, int> orders = new Dictionary<Type, int>();
 		internal static double time;
 		internal static int frame;
 		internal static string pendingScene;
@@ -66,7 +67,14 @@ namespace UnityEngine
 			if (pendingScene != null) LoadNow(pendingScene);
 		}
 
-		static List<MonoBehaviour> Behaviours() => objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+		static List<MonoBehaviour> Behaviours() => objects.SelectMany(o => o.components).OfType<MonoBehaviour>().OrderBy(m => Order(m.GetType())).ToList();
+
+		static int Order(Type type)
+		{
+			if (!orders.TryGetValue(type, out int order))
+				orders[type] = order = type.GetCustomAttribute<DefaultExecutionOrder>()?.order ?? 0;
+			return order;
+		}
 
 		static bool Live(Component c) => !c.destroyed && c.gameObject.activeInHierarchy;
 

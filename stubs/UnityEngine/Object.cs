@@ -148,6 +148,14 @@ namespace UnityEngine
 		internal bool done;
 	}
 
+	// A script class's place in each frame's Start and Update round: lower first, 0 by default.
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class DefaultExecutionOrder : Attribute
+	{
+		public DefaultExecutionOrder(int order) { this.order = order; }
+		public int order { get; }
+	}
+
 	public class MonoBehaviour : Behaviour
 	{
 		internal bool awoken, started;
