@@ -258,9 +258,9 @@ public class s25objchk : MonoBehaviour
         while(count < 10000)
         {
             yield return new WaitForSeconds(1);
-            // 17 cases means all were collected; OC is reset to 0 first so the bonus runs only
-            // once.
-            if(OC==17)
+            // 17 or more means all cases were collected; OC is reset to 0 first so the bonus runs
+            // only once.
+            if(OC>=17)
             {
                 OC = 0;
                 yield return new WaitForSeconds(1);
@@ -277,13 +277,13 @@ public class s25objchk : MonoBehaviour
                 yield return new WaitForSeconds(4.5f);
                 mysound.PlayOneShot(acs2, 0.1f);
             }
-            // At 13 the enemy appears; OC is moved to 14 so this block does not start a second
-            // enemyshot on the next poll, and the next case brings it to 15.
-            if(OC==13)
+            // From 13 the enemy appears, once: a started enemyshot keeps this block from running
+            // again. OC gains 1 toward the 17.
+            if(OC>=13 && enemyshotroutine == null)
             {
                 enemy.SetActive(true);
                 enemyshotroutine = StartCoroutine(enemyshot());
-                OC = 14;
+                OC++;
             }
             count++;
         }

@@ -32,6 +32,7 @@ public class s28bulletcol : MonoBehaviour {
 	/// Public static so other scripts can read it; Start resets it to 0.
 	/// </summary>
 	public static int OC;
+	bool opened;
 	
 	void Start () {
 		cp = GameObject.Find ("crosspoint");
@@ -137,13 +138,17 @@ public class s28bulletcol : MonoBehaviour {
 	
 	/// <summary>
 	/// Hides b2 right after a shot; after the 2 s flight the bullet goes back to smbhead, and b2
-	/// comes back only if at least 500 score remains to pay for the next shot.
+	/// comes back only if at least 500 score remains to pay for the next shot. Short of 500, it
+	/// waits 2 s more for a hit's pay to land.
 	/// </summary>
 	IEnumerator bulletback(){
 		yield return new WaitForSeconds (0.1f);
 		b2.SetActive (false);
 		yield return new WaitForSeconds (2f);
 		bullet.transform.position = smbhead.transform.position;
+		if (ScoreManager.score < 500) {
+			yield return new WaitForSeconds (2f);
+		}
 		if (ScoreManager.score >= 500) {
 			b2.SetActive (true);
 		}
@@ -154,9 +159,9 @@ public class s28bulletcol : MonoBehaviour {
 		int count = 0;
 		while (count < 10000) { 
 			yield return new WaitForSeconds (1.0f);
-			// All 18 targets hit: reset OC and run the same all-clear banner and bonus as stage
-			// 17.
-			if(OC == 18){
+			// All 18 targets hit, plus 1 from the 15-hit branch: reset OC and run the same
+			// all-clear banner and bonus as stage 17.
+			if(OC == 19){
 				OC = 0;
 				yield return new WaitForSeconds (1.0f);
 				mysound.PlayOneShot (acs);
@@ -173,9 +178,10 @@ public class s28bulletcol : MonoBehaviour {
 				yield return new WaitForSeconds (4.5f);
 				mysound.PlayOneShot (acs2,0.1f);
 			}
-			// 15 hits opens the next stage and shows its buttons; OC is then set to 16 so this
-			// runs only once.
-			if(OC == 15){
+			// 15 hits or more open the next stage and show its buttons, once, as two hits within a
+			// second can take OC past 15. OC then gains 1 toward the all-clear.
+			if(OC >= 15 && !opened){
+				opened = true;
 				// Saved progress is only ever raised, never lowered.
 				if (PlayerPrefs.GetInt ("fpsstageopen") < 2) {
 					
@@ -189,7 +195,7 @@ public class s28bulletcol : MonoBehaviour {
 					nb.GetComponent<Text>().text = ">>> 다음 스테이지 >>>";
 				}
 				ub.SetActive (true);
-				OC = 16;
+				OC++;
 				
 			}
 			count++;

@@ -603,8 +603,8 @@ public class s29rpgcol : MonoBehaviour
 				iTween.Stop (cam);
 	
 				yield return new WaitForSeconds (3.5f);
-				// Targets 4 and 5 alternate muzzle flashes, both gated on to4. Each machine-gun
-				// burst is louder than the last, 0.2 up to 1.0.
+				// Targets 4 and 5 alternate muzzle flashes, each gated on its own flag. Each
+				// machine-gun burst is louder than the last, 0.2 up to 1.0.
 				if (to4 == 0) {
 						t4fx2.SetActive (true);
 				}
@@ -613,7 +613,7 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (false);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (true);
 				}
 				mysound.PlayOneShot (machinegun, 0.3f);
@@ -622,7 +622,7 @@ public class s29rpgcol : MonoBehaviour
 				dam1.SetActive (false);
 				dam2.SetActive (false);
 		
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (false);
 				}
 				if (to4 == 0) {
@@ -633,12 +633,12 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (false);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (true);
 				}
 				mysound.PlayOneShot (machinegun, 0.5f);
 				yield return new WaitForSeconds (3);
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (false);
 				}
 				if (to4 == 0) {
@@ -649,7 +649,7 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (false);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (true);
 				}
 				mysound.PlayOneShot (machinegun, 0.7f);
@@ -657,7 +657,7 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (true);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (false);
 				}
 				mysound.PlayOneShot (machinegun, 0.8f);
@@ -665,7 +665,7 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (false);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (true);
 				}
 				mysound.PlayOneShot (machinegun, 0.9f);
@@ -673,7 +673,7 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (true);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (false);
 				}
 				mysound.PlayOneShot (machinegun);
@@ -681,7 +681,7 @@ public class s29rpgcol : MonoBehaviour
 				if (to4 == 0) {
 						t4fx2.SetActive (false);
 				}
-				if (to4 == 0) {
+				if (to5 == 0) {
 						t5fx2.SetActive (true);
 				}
 				mysound.PlayOneShot (machinegun);
@@ -696,7 +696,8 @@ public class s29rpgcol : MonoBehaviour
 	
 		/// <summary>
 		/// Resets the rocket after a shot. Timeline from firing: smoke off at 0.5s, kinematic at
-		/// 2s, button back at 3s, position and rotation reset at 3.1s.
+		/// 2s, button back at 3s, position and rotation reset at 3.1s; 2s later for both when the
+		/// score is short of 500.
 		/// </summary>
 		IEnumerator bulletback ()
 		{
@@ -709,8 +710,12 @@ public class s29rpgcol : MonoBehaviour
 		
 				rgd.isKinematic = true;
 				yield return new WaitForSeconds (1);
+				// Short of 500, a hit's pay may still be on its way: wait 2 s for it.
+				if (ScoreManager.score < 500) {
+						yield return new WaitForSeconds (2);
+				}
 		
-				if (ScoreManager.score >= 500 && to9 == 0) {
+				if (ScoreManager.score >= 500 && to9 == 0 && !mf.activeInHierarchy) {
 						b1.SetActive (true);
 				}
 				yield return new WaitForSeconds (0.1f);
@@ -763,6 +768,10 @@ public class s29rpgcol : MonoBehaviour
 				
 				
 								StopCoroutine ("tankattack");
+								// tankattack may have stopped with an overlay or the shake on.
+								dam1.SetActive (false);
+								dam2.SetActive (false);
+								iTween.Stop (cam);
 				
 								yield return new WaitForSeconds (1);
 				

@@ -396,7 +396,11 @@ public class s30playpark : MonoBehaviour {
 		bullet.transform.position = smbhead.transform.position;
 		bullet.transform.rotation = smbhead.transform.rotation;
 
-		// The button only comes back if another 500-point shot can be paid for.
+		// The button only comes back if another 500-point shot can be paid for. Short of 500, a
+		// hit's pay is still on its way, so it waits 2 s for it.
+		if (ScoreManager.score < 500) {
+			yield return new WaitForSeconds (2f);
+		}
 		if (ScoreManager.score >= 500) {
 			b2.SetActive (true);
 		}

@@ -375,10 +375,10 @@ public class s30rpgcol : MonoBehaviour
 		to15 = 0;
 		to16 = 0;
 		
-		// tankattack, helimove and radarturn are started by name, so StopCoroutine with the same
-		// string can stop them. occount and aimcon are started by reference.
+		// tankattack, helimove, radarturn and aimcon are started by name, so StopCoroutine with the
+		// same string can stop them. occount is started by reference.
 		StartCoroutine (occount());
-		StartCoroutine (aimcon ());
+		StartCoroutine ("aimcon");
 		StartCoroutine ("radarturn");
 		// OC is cleared after occount starts. occount first waits a second before reading it, so
 		// the reset always lands before the first check.
@@ -816,7 +816,7 @@ public class s30rpgcol : MonoBehaviour
 		}
 		if (to14 == 0) {	
 			mysound.PlayOneShot (tankshot);	
-			iTween.MoveTo(bomb14_1, iTween.Hash("position", new Vector3(-5f, 20f, -70f), "time", 1f, "delay", 1f, "easeType", iTween.EaseType.linear));
+			iTween.MoveTo(bomb14_1, iTween.Hash("position", new Vector3(-5f, 20f, -70f), "time", 1f, "delay", 0f, "easeType", iTween.EaseType.linear));
 			yield return new WaitForSeconds(0.6f);
 			mysound.PlayOneShot (canonball,0.5f);			
 		}
@@ -1056,7 +1056,8 @@ public class s30rpgcol : MonoBehaviour
 	
 	/// <summary>
 	/// Rocket reset timeline after a shot: smoke off at 0.5 s, trail off and body kinematic at 2 s,
-	/// button offered again at 3 s, rocket moved back to the launcher at 3.1 s.
+	/// button offered again at 3 s, rocket moved back to the launcher at 3.1 s; 2 s later for both
+	/// when the score is short of 500.
 	/// </summary>
 	IEnumerator bulletback()
 	{
@@ -1066,9 +1067,13 @@ public class s30rpgcol : MonoBehaviour
 		rpgp1.SetActive(false);
 		rgd.isKinematic = true;
 		yield return new WaitForSeconds(1f);
-		// Another rocket is offered only if the player can pay the 500 cost and targets remain.
-		// Otherwise no fire button returns.
-		if (ScoreManager.score>=500 && OC<16) {
+		// Short of 500, a hit's pay may still be on its way: wait 2 s for it.
+		if (ScoreManager.score < 500) {
+			yield return new WaitForSeconds(2f);
+		}
+		// Another rocket is offered only if the player can pay the 500 cost, targets remain and
+		// the mission has not failed. Otherwise no fire button returns.
+		if (ScoreManager.score>=500 && OC<16 && !mf.activeInHierarchy) {
 			b1.SetActive(true);
 		}
 		yield return new WaitForSeconds(0.1f);
@@ -1572,7 +1577,7 @@ public class s30rpgcol : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Radar spins 25° every 0.1 s, which is 250° per second.
+	/// Radar spins 25° every 0.1 s, which is 250° per second, for 1000 turns (100 s).
 	/// </summary>
 	IEnumerator radarturn()
 	{
@@ -1580,7 +1585,7 @@ public class s30rpgcol : MonoBehaviour
 		while (count < 1000) {
 			yield return new WaitForSeconds(0.1f);
 			radar.transform.Rotate(new Vector3(0f, 25f, 0f));
+			count++;
 		}
-		count++;
 	}
 }

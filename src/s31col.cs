@@ -495,7 +495,7 @@ public class s31col : MonoBehaviour
         StartCoroutine("lb");
         // The clear check and the aim shift start with the level.
         StartCoroutine(occount());
-        StartCoroutine(aimcon());
+        StartCoroutine("aimcon");
         // OC is static too. It is cleared so hits from an earlier run do not count toward the 24.
         OC = 0;
     }
@@ -762,7 +762,9 @@ public class s31col : MonoBehaviour
 
         // The helicopters award no money bonus and do not stop the bullet. They stop their own
         // flight tweens and the camera tweens instead.
-        if (col.gameObject.tag == "case9")
+        // A downed helicopter stays a trigger while it falls, so it counts only while to9 or
+        // to10 is 0.
+        if (col.gameObject.tag == "case9" && to9 == 0)
         {
 
 
@@ -787,7 +789,7 @@ public class s31col : MonoBehaviour
 
         }
 
-        if (col.gameObject.tag == "case10")
+        if (col.gameObject.tag == "case10" && to10 == 0)
         {
 
 
@@ -1655,7 +1657,7 @@ public class s31col : MonoBehaviour
     /// <summary>
     /// Timeline after a shot: smoke off at 0.5 s, then at 2.0 s the bullet is kinematic again, just
     /// as its 2 s flight tween ends. The button returns at 2.5 s, and the bullet is put back at 2.6
-    /// s.
+    /// s; 2 s later for both when the score is short of 500.
     /// </summary>
     IEnumerator bulletback()
     {
@@ -1665,9 +1667,15 @@ public class s31col : MonoBehaviour
         rpgp1.SetActive(false);
         rgd.isKinematic = true;
         yield return new WaitForSeconds(0.5f);
-        // A new shot is offered only while the player can pay the 500 cost in b2kill and targets
-        // remain. With a score under 500 the fire button stays hidden.
-        if (ScoreManager.score >= 500 && OC < 24)
+        // Short of 500, a hit's pay may still be on its way: wait 2 s for it.
+        if (ScoreManager.score < 500)
+        {
+            yield return new WaitForSeconds(2f);
+        }
+        // A new shot is offered only while the player can pay the 500 cost in b2kill, targets
+        // remain and the mission has not failed. With a score under 500 the fire button stays
+        // hidden.
+        if (ScoreManager.score >= 500 && OC < 24 && !mf.activeInHierarchy)
         {
             b1.SetActive(true);
         }

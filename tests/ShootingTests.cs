@@ -47,15 +47,18 @@ public class ShootingTests : GameTest
 		Play("run 0.1");
 		Assert.Equal(Pos("smbhead"), Pos("bullet"));
 		Assert.True(Shown("b2"));
-		for (int i = 0; i < 15; i++) Play("object target" + i + " tag=case" + (i % 2 + 1) + "\nenter bullet target" + i);
+		// Sixteen hits within a second pass 15 and still open the next stage.
+		for (int i = 0; i < 16; i++) Play("object target" + i + " tag=case" + (i % 2 + 1) + "\nenter bullet target" + i);
 		Play("run 2");
 		Near(new Vector3(90, 0, 0), Turn("target0"));
-		Assert.Equal(4500 + 8 * 1000 + 7 * 500, ScoreManager.score);
+		Assert.Equal(4500 + 8 * 1000 + 8 * 500, ScoreManager.score);
 		Assert.Equal(2, PlayerPrefs.GetInt("fpsstageopen"));
 		Assert.True(Shown("eb") && Shown("nb") && Shown("ub"));
-		Play("object target15 tag=case1\nenter bullet target15\nobject target16 tag=case2\nenter bullet target16\nrun 10");
+		Play("object target16 tag=case1\nenter bullet target16\nrun 10");
+		Assert.Equal(0, Lines("sound acs"));
+		Play("object target17 tag=case2\nenter bullet target17\nrun 10");
 		Assert.Equal(1, Lines("sound acs"));
-		Assert.Equal(4500 + 9 * 1000 + 8 * 500 + 3000, ScoreManager.score);
+		Assert.Equal(4500 + 9 * 1000 + 9 * 500 + 3000, ScoreManager.score);
 	}
 
 	[Fact]
@@ -109,16 +112,17 @@ public class ShootingTests : GameTest
 		Play("run 0.9");
 		Assert.Equal(new Vector3(-16, 5, 0), Pos("crosspoint"));
 		int paid = 0;
-		for (int i = 0; i < 13; i++)
+		// Fourteen hits within a second pass 13 and still bring the enemy.
+		for (int i = 0; i < 14; i++)
 		{
 			Play("object target" + i + " tag=case" + (i % 4 + 1) + "\nenter range target" + i);
 			paid += i % 4 == 0 ? 500 : 1000;
 		}
 		Play("run 1.5");
 		Assert.True(Shown("enemy"));
-		for (int i = 13; i < 16; i++) Play("object target" + i + " tag=case2\nenter range target" + i);
+		for (int i = 14; i < 16; i++) Play("object target" + i + " tag=case2\nenter range target" + i);
 		Play("run 9");
-		Assert.Equal(2500 + paid + 3000 + 3000, ScoreManager.score);
+		Assert.Equal(2500 + paid + 2000 + 3000, ScoreManager.score);
 		Assert.Equal(1, Lines("sound acs"));
 		Assert.False(Shown("tank1"));
 		Play("enter range goal\nrun 3.01");
@@ -165,8 +169,12 @@ public class ShootingTests : GameTest
 		Assert.Equal(4500, ScoreManager.score);
 		Assert.True(Shown("b1"));
 		Assert.Equal(new Vector3(0.65f, 18.6f, -12), Pos("bullet"));
+		// The last tank falls while a shell's damage overlay is up: the all-clear takes it away.
+		Play("run 43");
+		Assert.True(Shown("dam2"));
 		for (int i = 1; i <= 8; i++) Play("enter t" + i + " bulletshape");
 		Play("run 2");
+		Assert.False(Shown("dam2"));
 		Assert.False(Obj("t1").GetComponent<BoxCollider>().enabled);
 		Assert.Equal(12500, ScoreManager.score);
 		Play("run 8");
@@ -260,6 +268,8 @@ public class ShootingTests : GameTest
 			Play("enter t" + i + " bulletshape");
 			paid += i <= 8 || (i >= 11 && i <= 14) ? 1000 : i >= 15 ? 500 : 0;
 		}
+		// A later rocket meets the falling helicopter: it does not count again.
+		Play("enter t9 bulletshape");
 		Play("run 2");
 		Assert.Equal(6, PlayerPrefs.GetInt("fpsstageopen"));
 		Play("run 10");
@@ -284,22 +294,23 @@ public class ShootingTests : GameTest
 	[Fact]
 	public void F7_s30_park_each_target_shot_raises_its_marker_and_eight_end_the_game()
 	{
-		Play("prefs score 5000\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject MainCamera\nobject bullet");
+		Play("prefs score 500\nobject scoretext Text ScoreManager\nobject pt Text pointmgr\nobject nb Text\nobject ac Text\nobject MainCamera\nobject bullet");
 		Objects("crosspoint smb smbbody eb ub b2 destination smbhead menu2 restart lobby pointshop b1 ffx target09 cleft captain ehead");
 		for (int i = 1; i <= 8; i++) Play("object target0" + i + " tag=case" + i + " BoxCollider\nobject ss0" + i + " at=0,-10,0");
 		Obj("destination").transform.position = new Vector3(0, 0, 30);
 		Play("object bulletshape AudioSource s30playpark\nset bulletshape s30playpark.acs acs\nrun 0.1\nclick bulletshape s30playpark.b2kill\nrun 0.5");
-		Assert.Equal(4500, ScoreManager.score);
+		Assert.Equal(0, ScoreManager.score);
 		Assert.False(Shown("b2"));
 		Assert.NotEqual(0, Pos("target01").x);
-		Play("run 0.7");
+		// The last 500 paid for a hit: its pay lands after the bullet is back, and the button too.
+		Play("enter target01 bulletshape\nrun 2.7");
 		Assert.True(Shown("b2"));
-		for (int i = 1; i <= 8; i++) Play("enter target0" + i + " bulletshape");
+		for (int i = 2; i <= 8; i++) Play("enter target0" + i + " bulletshape");
 		Assert.True(Shown("ffx"));
 		Play("run 10");
 		Assert.Null(Obj("target01"));
 		Assert.Equal(new Vector3(0, 0, 0), Pos("ss05"));
-		Assert.Equal(4500 + 8000 + 3000, ScoreManager.score);
+		Assert.Equal(8000 + 3000, ScoreManager.score);
 		Assert.True(Shown("ub") && Shown("eb") && Shown("nb"));
 		Play("run 10");
 		Assert.Equal(32, Pos("MainCamera").x, 3);
