@@ -311,7 +311,8 @@ public class s26objchk : MonoBehaviour {
         int count = 0;
         while (count < 10000) {
             yield return new WaitForSeconds(1f);
-            // Reached after ten hits. The wine branch below adds 1, so ten hits make 11. The count is reset to 0 so the bonus plays once.
+            // Reached after ten hits. The wine branch below adds 1, so ten hits make 11. The count
+            // is reset to 0 so the bonus plays once.
             if (OC == 11) {
                 OC = 0;
                 yield return new WaitForSeconds(1f);

@@ -970,7 +970,8 @@ public class s999objchk : MonoBehaviour
                 yield return new WaitForSeconds(4.5f);
                 mysound.PlayOneShot(acs2, 0.1f);
                 // Adding 1 moves OC off 27 so the all-clear runs only once, and keeps a goal's +30
-                // reached meanwhile. Both goals then give 28 + 60 = 88, which passes the ending check.
+                // reached meanwhile. Both goals then give 28 + 60 = 88, which passes the ending
+                // check.
                 OC++;
             }
 
