@@ -85,8 +85,6 @@ public class btncon : MonoBehaviour {
 		b1.SetActive (false);
 		b2.SetActive (true);
 		
-		float x = Input.GetAxis("Horizontal") * tiltAngle;
-		float z = Input.GetAxis("Vertical") * tiltAngle;
 		joystick.transform.rotation = Quaternion.Euler(0, 0, 0); 
 	}
 	public void b2kill(){

@@ -25,8 +25,6 @@ public class joystickcon : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         if (InPress)
         {
 
-            float tiltAroundY = Input.GetAxis("Horizontal") * tiltAngle;
-            float tiltAroundX = Input.GetAxis("Vertical") * tiltAngle;
             Quaternion target = Quaternion.Euler(0, -175, 0);
             joystick.transform.rotation = Quaternion.Slerp(joystick.transform.rotation, target, Time.deltaTime * smooth);
 

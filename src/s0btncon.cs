@@ -89,8 +89,6 @@ public class s0btncon : MonoBehaviour
     {
         b1.SetActive(false);
         b2.SetActive(true);
-        float tilt_x = Input.GetAxis("Horizontal") * tiltAngle;
-        float tilt_z = Input.GetAxis("Vertical") * tiltAngle;
         joystick.transform.rotation = Quaternion.Euler(0, 0, 0);
     }
 
