@@ -21,7 +21,6 @@ public class s25stickmove : MonoBehaviour
         dt = GameObject.Find("destination");
        // Positions are read once here, so later movement of these objects does not change the
        // tween targets.
-       Vector3 op = pistolgun.transform.position;
         Vector3 op2 = cppoint.transform.position;
         Vector3 op3 = dt.transform.position;
         StartCoroutine(pistolaction());
