@@ -24,12 +24,9 @@ public class s999joystickcon : MonoBehaviour,IPointerDownHandler,IPointerUpHandl
 			
 
 
-			// Input is read but not used for the rotation.
-			float tiltAroundZ = Input.GetAxis ("Horizontal") * tiltAngle;
-			float tiltAroundX = Input.GetAxis ("Vertical") * tiltAngle;
-			Quaternion target3 = Quaternion.Euler (0, -175.0f, 0);
+			Quaternion target = Quaternion.Euler (0, -175.0f, 0);
 
-			joystick.transform.rotation = Quaternion.Slerp (joystick.transform.rotation, target3, Time.deltaTime * smooth);
+			joystick.transform.rotation = Quaternion.Slerp (joystick.transform.rotation, target, Time.deltaTime * smooth);
 		}
 
 
