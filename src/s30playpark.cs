@@ -364,7 +364,7 @@ public class s30playpark : MonoBehaviour {
 	/// Ending camera sequence: a 10 s move, then, after 10.2 s, the captain rotation and a looping
 	/// camera bob.
 	/// </summary>
-	IEnumerator eee(){
+	IEnumerator endmove(){
 		mysound.PlayOneShot (mend);
 
 		iTween.RotateTo (ehead, iTween.Hash ("x", 20, "delay", 0, "time", 2, "easetype", iTween.EaseType.easeInOutQuad, "looptype", iTween.LoopType.pingPong));
@@ -442,7 +442,7 @@ public class s30playpark : MonoBehaviour {
 
 				yield return new WaitForSeconds (1);
 
-				StartCoroutine (eee());
+				StartCoroutine (endmove());
 
 				nb.SetActive (true);
 
